@@ -136,7 +136,7 @@ namespace SELRIVAN.Publics.Mini.SolsaTia
                 mainForm.OnAbout += new EventHandler( form_OnAbout );
 
                 // 起動モード及び親フォームなどの情報を取得
-                SELRIVANFormControlParams formControlParams = new SELRIVANFormControlParams( SELRIVANCommon.FormModeEnum.EDIT, codes );
+                SELRIVANFormControlParams formControlParams = new SELRIVANFormControlParams( SELRIVANCommon.FormModeEnum.Edit, codes );
 
                 // The look-and-feel is saved only after the main window closes normally. A failed
                 // OpenForm or an exception skips saving.

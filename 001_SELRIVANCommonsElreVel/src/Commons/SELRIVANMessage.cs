@@ -10,6 +10,10 @@ namespace SELRIVAN.Commons.ElreVel.Commons
     /// </summary>
     public class SELRIVANMessage
     {
+        // トレース番号（ログ出力の no 引数）
+        public const int TRACENO0 = 0;
+        public const int TRACEERR00 = 900;
+
         #region ログ出力メッセージ定義
 
         /// <summary>
