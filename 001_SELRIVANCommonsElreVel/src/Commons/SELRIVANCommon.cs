@@ -161,9 +161,10 @@ namespace SELRIVAN.Commons.ElreVel.Commons
         // 行の各列を「列名=値」で並べます（削除行は元の値）
         private static string GetDataRowText(DataRow row)
         {
-            if (row == null)
+            DataRowVersion version = row != null && row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
+            // 削除の確定で切り離された行は読める版がないので空にします
+            if (row == null || !row.HasVersion(version))
             { return string.Empty; }
-            DataRowVersion version = row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
             StringBuilder text = new StringBuilder();
             foreach (DataColumn column in row.Table.Columns)
             {
