@@ -93,6 +93,22 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
         }
          
         #endregion
+
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "HideCaret")]
+        private static extern bool HideCaretWin32(IntPtr hWnd);
+
+        /// <summary>
+        /// Hides the text caret of the focused window of this thread, so a selection made next
+        /// shows without a blinking caret; the caret comes back the next time the box gets focus.
+        /// Only Windows has the call; elsewhere the caret stays.
+        /// </summary>
+        protected void HideCaret()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                HideCaretWin32(IntPtr.Zero);
+            }
+        }
     }
 
     /// <summary>

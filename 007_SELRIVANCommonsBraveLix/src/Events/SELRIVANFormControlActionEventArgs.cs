@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BrilaNor.Windows.Grid;
-using SELRIVAN.Commons.BrilaNor.Windows.Input.Property;
 
 namespace SELRIVAN.Commons.BraveLix.Events
 {

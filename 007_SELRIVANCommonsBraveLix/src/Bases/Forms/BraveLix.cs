@@ -11,7 +11,6 @@ using System.Reflection;
 //Selrivan dll
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BraveLix.Interfaces.Forms;
-using SELRIVAN.Commons.BrilaNor.Controls.BarControls;
 using SELRIVAN.Commons.ElreVel.Commons;
 #endregion
 

@@ -10,7 +10,6 @@ using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BrilaNor.Windows.Layout;
 using SELRIVAN.Commons.BrilaNor.Windows.Input;
-using SELRIVAN.Commons.BrilaNor.Windows.Input.Property;
 using SELRIVAN.Commons.BrilaNor.Windows.Grid;
 
 namespace SELRIVAN.Commons.BraveLix.Tools.Forms
@@ -64,11 +63,11 @@ namespace SELRIVAN.Commons.BraveLix.Tools.Forms
             // checked, so if the user picks none, CopyType keeps SELRIVANGridCopyParameter's
             // default.
             SELRIVANGridCopyParameter param = new SELRIVANGridCopyParameter();
-            // Boxes 1 to 3 map top to bottom to SelectedNow, SelectedRow and AllRow, matching
+            // Boxes 1 to 3 map top to bottom to CurrentSelection, SelectedRow and AllRow, matching
             // their captions.
             if (dataCopyType1.Checked)
             {
-                param.CopyType = SELRIVANGridCopyParameter.CopyTypeEnum.SelectedNow;
+                param.CopyType = SELRIVANGridCopyParameter.CopyTypeEnum.CurrentSelection;
             }
             else if (dataCopyType2.Checked)
             {

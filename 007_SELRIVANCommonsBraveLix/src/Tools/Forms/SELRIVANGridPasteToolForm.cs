@@ -10,7 +10,6 @@ using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BrilaNor.Windows.Layout;
 using SELRIVAN.Commons.BrilaNor.Windows.Input;
-using SELRIVAN.Commons.BrilaNor.Windows.Input.Property;
 using SELRIVAN.Commons.BrilaNor.Windows.Grid;
 
 namespace SELRIVAN.Commons.BraveLix.Tools.Forms

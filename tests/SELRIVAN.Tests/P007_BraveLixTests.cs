@@ -1,0 +1,74 @@
+using System;
+using System.Windows.Forms;
+
+using DevExpress.LookAndFeel;
+using Microsoft.Win32;
+using SELRIVAN.Commons.BraveLix.Commons;
+using SELRIVAN.Commons.BraveLix.Tools.Forms;
+using SELRIVAN.Commons.BrilaNor.Windows.Grid;
+using SELRIVAN.Commons.BrilaNor.Windows.Input;
+using Xunit;
+
+namespace SELRIVAN.Tests
+{
+    public class P007_BraveLixTests
+    {
+        [Fact]
+        public void LookAndFeelComesBackFromTheRegistry()
+        {
+            string keyPath = @"Software\SELRIVAN.Tests\P007_" + Guid.NewGuid().ToString("N");
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(keyPath);
+            try
+            {
+                UserLookAndFeel.Default.SetSkinStyle("Caramel");
+                SELRIVANFormCommon.SaveLookAndFeel(key);
+                UserLookAndFeel.Default.SetFlatStyle();
+
+                SELRIVANFormCommon.LoadLookAndFeel(key);
+                Assert.Equal(LookAndFeelStyle.Skin, UserLookAndFeel.Default.Style);
+                Assert.Equal("Caramel", UserLookAndFeel.Default.SkinName);
+
+                UserLookAndFeel.Default.SetOffice2003Style();
+                SELRIVANFormCommon.SaveLookAndFeel(key);
+                UserLookAndFeel.Default.SetStyle3D();
+
+                SELRIVANFormCommon.LoadLookAndFeel(key);
+                Assert.Equal(LookAndFeelStyle.Office2003, UserLookAndFeel.Default.Style);
+            }
+            finally
+            {
+                key.Close();
+                Registry.CurrentUser.DeleteSubKeyTree(keyPath);
+            }
+        }
+
+        [Theory]
+        [InlineData("dataCopyType1", SELRIVANGridCopyParameter.CopyTypeEnum.CurrentSelection)]
+        [InlineData("dataCopyType2", SELRIVANGridCopyParameter.CopyTypeEnum.SelectedRow)]
+        [InlineData("dataCopyType3", SELRIVANGridCopyParameter.CopyTypeEnum.AllRow)]
+        public void CopyToolFormReturnsTheCheckedCopyType(string checkName, SELRIVANGridCopyParameter.CopyTypeEnum copyType)
+        {
+            using (SELRIVANGridCopyToolForm form = new SELRIVANGridCopyToolForm())
+            {
+                ((SELRIVANCheckEdit)form.Controls.Find(checkName, true)[0]).Checked = true;
+                Assert.Equal(copyType, form.GetParam().CopyType);
+            }
+        }
+
+        [Theory]
+        [InlineData(true, false)]
+        [InlineData(false, true)]
+        public void PasteToolFormReturnsTheCheckedOptions(bool includeTitleLine, bool valueFromDisplay)
+        {
+            using (SELRIVANGridPasteToolForm form = new SELRIVANGridPasteToolForm())
+            {
+                ((SELRIVANCheckEdit)form.Controls.Find("dataIsIncludeTitleLine", true)[0]).Checked = includeTitleLine;
+                ((SELRIVANCheckEdit)form.Controls.Find("dataDBValueFromDisplay", true)[0]).Checked = valueFromDisplay;
+
+                SELRIVANGridPasteParameter param = form.GetParam();
+                Assert.Equal(includeTitleLine, param.IsIncludeTitleLine);
+                Assert.Equal(valueFromDisplay, param.DBValueFromDisplay);
+            }
+        }
+    }
+}
