@@ -78,7 +78,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.MinoFen.RPM {
                     }
                 }
                 finally {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelObject);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelObject)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelObject);
                 }
                 if (System.IO.File.Exists(templateFileFullPath)) {
                     System.IO.File.Delete(templateFileFullPath);

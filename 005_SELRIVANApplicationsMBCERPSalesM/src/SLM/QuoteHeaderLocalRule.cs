@@ -11,8 +11,6 @@ using System.Diagnostics;
 using SELRIVAN.Commons.ElreVel.Exceptions;
 using SELRIVAN.Commons.ElreVel.Events;
 using SELRIVAN.Commons.ElreVel.Settings;
-using SELRIVAN.Applications.MBCERP.Commons.CaldeNia.DataSets.CourseMgmt;
-using SELRIVAN.Applications.MBCERP.Commons.CaldeNia.DataSets.CMN;
 using SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Sequence;
 using SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal;
 
