@@ -46,7 +46,8 @@ namespace System.Data.SqlServerCe
         public new SqlCeTransaction BeginTransaction() { return (SqlCeTransaction)BeginDbTransaction(IsolationLevel.Unspecified); }
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
-            return new SqlCeTransaction(this, Inner.BeginTransaction());
+            // Deferred, as SQL Server Compact takes no lock on the database when a transaction begins.
+            return new SqlCeTransaction(this, Inner.BeginTransaction(true));
         }
 
         public new SqlCeCommand CreateCommand() { return new SqlCeCommand(null, this); }

@@ -268,6 +268,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanged;
         public event ValidateRowEventHandler ValidateRow;
         public event EventHandler RowCountChanged;
+        public event DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
 
         public ColumnView()
         {
@@ -403,7 +404,7 @@ namespace DevExpress.XtraGrid.Views.Base
             list.EndEdit();
         }
 
-        /// <summary>Adds a new row to the list and focuses it.</summary>
+        /// <summary>Adds a new row to the list, focuses it and raises InitNewRow for it.</summary>
         public void AddNewRow()
         {
             if (list == null || !list.AllowNew) return;
@@ -414,6 +415,7 @@ namespace DevExpress.XtraGrid.Views.Base
             modifiedRow = row;
             CheckRowCount();
             CheckFocusedRow();
+            if (InitNewRow != null) InitNewRow(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(index));
         }
 
         public override void RefreshData()

@@ -21,6 +21,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public enum NewItemRowPosition { None, Top, Bottom }
 
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+
+    /// <summary>A row just added through the view, to be given its default values.</summary>
+    public class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+
+        public int RowHandle { get; private set; }
+    }
+
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
     /// <summary>Asks for the appearance of a row as it is drawn.</summary>

@@ -223,7 +223,13 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
                     BaseView view = ((GridControl)grid).MainView;
                     if (view is GridView)
                     {
-                        ((GridView)view).FocusedRowChanged += new FocusedRowChangedEventHandler(Grid_FocusedRowChanged);
+                        GridView gridView = (GridView)view;
+                        gridView.FocusedRowChanged += new FocusedRowChangedEventHandler(Grid_FocusedRowChanged);
+                        // A line added through the grid gets its defaults as NewMethod gives them.
+                        gridView.InitNewRow += delegate(object sender, InitNewRowEventArgs e)
+                        {
+                            RunAction(delegate { SetDefaultValueExec(set, gridView.GetDataRow(e.RowHandle)); });
+                        };
                     }
                     if (view != null)
                     {
@@ -889,7 +895,10 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
         {
             if (set != null && set.ListBindingSource != null)
             {
-                DataRow row = ((DataRowView)set.ListBindingSource.AddNew()).Row;
+                DataRowView rowView = (DataRowView)set.ListBindingSource.AddNew();
+                // Mono leaves the position on the old row after AddNew; EndEdit must end the new one.
+                set.ListBindingSource.Position = set.ListBindingSource.IndexOf(rowView);
+                DataRow row = rowView.Row;
                 SetDefaultValueExec(set, row);
                 if (codes != null)
                 {
@@ -939,7 +948,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
         /// </summary>
         protected virtual void CancelMethod(SELRIVANFormControlSet set)
         {
-            EndEditControls(set);
+            set.ListBindingSource.EndEdit();
             DataRow row = GetCurrentRow(set);
             bool changed = row != null && row.RowState != DataRowState.Unchanged;
             if (!changed || QuestionMessageBox(string.Format(SELRIVANMessage.CONFIRM_CANCELEDIT, DialogTitle)) == DialogResult.Yes)
@@ -948,6 +957,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
                 {
                     row.RejectChanges();
                 }
+                set.ListBindingSource.ResetBindings(false);
                 SetFormMode(set, SELRIVANCommon.FormModeEnum.View, true, true);
             }
         }
@@ -957,7 +967,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
         /// </summary>
         protected virtual void CancelListMethod(SELRIVANFormControlSet set)
         {
-            EndEditControls(set);
+            set.ListBindingSource.EndEdit();
             DataTable table = GetListTable(set);
             bool changed = table != null && table.GetChanges() != null;
             if (!changed || QuestionMessageBox(string.Format(SELRIVANMessage.CONFIRM_CANCELEDIT, DialogTitle)) == DialogResult.Yes)
@@ -966,6 +976,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
                 {
                     table.RejectChanges();
                 }
+                set.ListBindingSource.ResetBindings(false);
                 SetFormMode(set, SELRIVANCommon.FormModeEnum.View, true, true);
             }
         }
@@ -1312,6 +1323,8 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
                     DataRow row = (DataRow)result[ROW_FIELD];
                     SELRIVANCommon.ConvertDataRow((DataRow)result[RESULT_FIELD], row);
                     row.AcceptChanges();
+                    // The editors show the values the rule gave the row (Mono does not push them).
+                    set.ListBindingSource.ResetBindings(false);
                     SetFormMode(set, SELRIVANCommon.FormModeEnum.View, true, true);
                     if (set.ListName == MAIN_LISTNAME)
                     {
