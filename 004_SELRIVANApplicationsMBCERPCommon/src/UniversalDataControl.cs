@@ -241,6 +241,7 @@ namespace SELRIVAN.Applications.MBCERP.Commons.ObleNex.Controls.CMN.Universal
             // bindingSourceList stays valid.
             SELRIVANCommon.RefreshDataTable(dataSetList.CMN_Universal, table, table.RowIDColumn.ColumnName);
           }
+          localFindDBConnection.Close();
         }
 
       }
