@@ -25,13 +25,14 @@ namespace System.Data.SqlServerCe
             {
                 connectionString = value ?? string.Empty;
                 DbConnectionStringBuilder given = new DbConnectionStringBuilder { ConnectionString = connectionString };
+                // Write-ahead logging lets a reader left open (as SQL Server Compact allows) not block other commits.
                 SqliteConnectionStringBuilder sqlite = new SqliteConnectionStringBuilder { BinaryGUID = false };
                 object dataSource;
                 if (given.TryGetValue("Data Source", out dataSource))
                 {
                     sqlite.DataSource = Convert.ToString(dataSource);
                 }
-                Inner.ConnectionString = sqlite.ConnectionString;
+                Inner.ConnectionString = sqlite.ConnectionString + ";Journal Mode=WAL";
             }
         }
 

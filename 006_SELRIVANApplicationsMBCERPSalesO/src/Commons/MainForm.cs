@@ -15,23 +15,15 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
 
 using SELRIVAN.Commons.ElreVel.Interfaces;
-using SELRIVAN.Commons.ElreVel.Rules;
 using SELRIVAN.Commons.ElreVel.Events;
 using SELRIVAN.Commons.BrilaNor.Windows.Bar;
 using SELRIVAN.Commons.BrilaNor.Windows.Grid;
 using SELRIVAN.Commons.BrilaNor.Windows.Layout;
-using SELRIVAN.Commons.BrilaNor.Windows.Windows;
-using SELRIVAN.Commons.BrilaNor.Windows.PanelControl;
-using SELRIVAN.Commons.BrilaNor.Windows.TabPageControl;
 using SELRIVAN.Commons.BraveLix.Bases.Forms;
-using SELRIVAN.Commons.BraveLix.Bases.UI;
 using SELRIVAN.Commons.BraveLix.Commons;
-using SELRIVAN.Commons.BraveLix.Controls;
-using SELRIVAN.Commons.BraveLix.Controls.UI;
 
 using SELRIVAN.Commons.ElreVel.Commons;
 
-using SELRIVAN.Applications.SELRIVAN.Utilities.MBCERP.Common.CaldeNia;
 
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM;
 
@@ -204,6 +196,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Commons
             this.barExit.Id = 1;
             this.barExit.MergeOrder = 9900;
             this.barExit.Name = "barExit";
+            this.barExit.ItemClick += new ItemClickEventHandler(this.barExit_ItemClick);
             //
             // barView
             //
@@ -843,6 +836,15 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Commons
             {
                 this.ErrorMessageBox(ex);
             }
+        }
+        /// <summary>
+        /// Bar Click 終了
+        /// </summary>
+        /// <param name="sender">オブジェクト[System.Object]</param>
+        /// <param name="e">イベントパラメータ[ItemClickEventArgs]</param>
+        private void barExit_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.Close();
         }
         /// <summary>
         /// Bar Click ログの参照

@@ -12,7 +12,6 @@ using SELRIVAN.Commons.ElreVel.Interfaces;
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BraveLix.Events;
 using SELRIVAN.Commons.BraveLix.Bases.Forms;
-using SELRIVAN.Commons.BrilaNor.Data;
 
 using SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal;
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.CMP;

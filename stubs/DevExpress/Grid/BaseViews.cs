@@ -409,13 +409,23 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (list == null || !list.AllowNew) return;
             CloseEditor();
-            object row = list.AddNew();
-            int index = list.IndexOf(row);
-            if (index >= 0 && list.Position != index) list.Position = index;
+            object row;
+            int index;
+            addingRow = true;
+            try
+            {
+                row = list.AddNew();
+                index = list.IndexOf(row);
+                if (index >= 0 && list.Position != index) list.Position = index;
+            }
+            finally
+            {
+                addingRow = false;
+            }
+            if (InitNewRow != null) InitNewRow(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(index));
             modifiedRow = row;
             CheckRowCount();
             CheckFocusedRow();
-            if (InitNewRow != null) InitNewRow(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(index));
         }
 
         public override void RefreshData()
@@ -639,14 +649,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
                 properties = null;
+            if (addingRow) return;
             CheckRowCount();
             CheckFocusedRow();
             OnDataChanged();
         }
 
+        private bool addingRow;
         private void List_PositionChanged(object sender, EventArgs e)
         {
-            CheckFocusedRow();
+            if (!addingRow) CheckFocusedRow();
         }
 
         private PropertyDescriptor GetProperty(string fieldName)

@@ -9,10 +9,8 @@ using SELRIVAN.Commons.ElreVel.Settings;
 using SELRIVAN.Commons.BraveLix.Bases.Controls;
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BraveLix.Events;
-using SELRIVAN.Commons.BraveLix.Forms;
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM;
 using SELRIVAN.Applications.MBCERP.Sales.ObleNex.Commons;
-using SELRIVAN.Applications.MBCERP.Sales.ObleNex.Forms;
 using SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal;
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.CMP;
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.RPM;
@@ -21,7 +19,6 @@ using SELRIVAN.Applications.MBCERP.Sales.MinoFen.Interfaces;
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.Commons;
 using System.Collections;
 
-using SELRIVAN.Applications.MBCERP.Sales.ObleNex.Reports;
 using SELRIVAN.Commons.ElreVel.Datasets;
 
 namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Quote
@@ -176,7 +173,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Quote
                         BindingSource bs = (BindingSource)codes["BindingSource"];
                         this.bindingSourceList.Position = bs.Position;
                     }
-                    else if (codes.Contains("DataRow"))
+                    else if (codes["DataRow"] != null)
                     {
                         QuoteLocalDataSet.SLM_QuoteRow row =
                             (QuoteLocalDataSet.SLM_QuoteRow)codes["DataRow"];

@@ -1652,7 +1652,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Quote
                 if (_ParentParams != null)
                 {
                     System.Collections.Hashtable codeTable = _ParentParams.Codes;
-                    if (_ParentParams.FormMode == SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.FormModeEnum.EditMode
+                    if (_ParentParams.FormMode == SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.FormModeEnum.Edit
                         && codeTable.Contains("DataRow"))
                     {
                         SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM.QuoteLocalDataSet.SLM_QuoteRow orglSlmQuoteRow =

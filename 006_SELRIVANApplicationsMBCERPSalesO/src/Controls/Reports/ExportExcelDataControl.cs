@@ -111,7 +111,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Reports
                         BindingSource bindingSource = (BindingSource)htbl["BindingSource"];
                         this.bindingSourceList.Position = bindingSource.Position;
                     }
-                    else if (formParams.Codes.Contains("DataRow") == true)
+                    else if (htbl["DataRow"] != null)
                     {
                         ExportExcelLocalDataSet.RPM_ExportExcelRow row = (ExportExcelLocalDataSet.RPM_ExportExcelRow)htbl["DataRow"];
                         ExportExcelLocalDataSet.RPM_ExportExcelDataTable t = (ExportExcelLocalDataSet.RPM_ExportExcelDataTable)row.Table;

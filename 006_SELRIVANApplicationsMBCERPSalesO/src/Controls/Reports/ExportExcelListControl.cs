@@ -3,7 +3,6 @@ using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.ElreVel.Interfaces;
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BrilaNor.Windows.Grid;
-using SELRIVAN.Commons.BraveLix.Bases;
 using SELRIVAN.Commons.BraveLix.Bases.Controls;
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.RPM;
 using System.Windows.Forms;

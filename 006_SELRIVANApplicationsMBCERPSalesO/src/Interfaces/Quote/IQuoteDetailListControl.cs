@@ -3,7 +3,6 @@ using SELRIVAN.Commons.BraveLix.Interfaces.Controls;
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM.QuoteHeaderLocalDataSetTableAdapters;
 using SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using SELRIVAN.Applications.MBCERP.Sales.ObleNex.ControlsImplementation.Quote;
 
 namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Interfaces.Quote
 {
