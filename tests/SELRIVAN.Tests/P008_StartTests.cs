@@ -134,6 +134,40 @@ namespace SELRIVAN.Tests
             wizard.NextButton.PerformClick();
         }
 
+        [Fact]
+        public void AboutBoxShowsTheVersionAndCopyright()
+        {
+            using (AboutForm form = new AboutForm())
+            {
+                Assert.Equal(SELRIVANCommon.AssemblyVersionDisplayValue, form.Controls.Find("labelVersion", true)[0].Text);
+                Assert.Equal(SELRIVANCommon.AssemblyCopyright, form.Controls.Find("labelCopyright", true)[0].Text);
+            }
+        }
+
+        /// <summary>The daily switch of the log (Program.logWriter_OnSwitch) shifts the live log and its numbered copies.</summary>
+        [Fact]
+        public void LogSwitchShiftsTheLogIntoNumberedCopies()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "P008_log_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                string log = Path.Combine(folder, "debug.log");
+                File.WriteAllText(log, "today");
+                File.WriteAllText(log + ".1", "yesterday");
+                typeof(AboutForm).Assembly.GetType("SELRIVAN.Publics.Mini.SolsaTia.Program")
+                    .GetMethod("logWriter_OnSwitch", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(null, new object[] { null, new SELRIVAN.Commons.ElreVel.Events.SELRIVANEventArgs(log) });
+                Assert.False(File.Exists(log));
+                Assert.Equal("today", File.ReadAllText(log + ".1"));
+                Assert.Equal("yesterday", File.ReadAllText(log + ".2"));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
         private static BaseEdit Edit(Form form, string name)
         {
             return (BaseEdit)form.Controls.Find(name, true)[0];
