@@ -1,7 +1,9 @@
+using System;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlServerCe;
 
+using SELRIVAN.Commons.ElreVel.Commons;
 using SELRIVAN.Commons.ElreVel.Interfaces;
 
 namespace SELRIVAN.Applications.MBCERP.Commons.CaldeNia.Commons
@@ -17,13 +19,13 @@ namespace SELRIVAN.Applications.MBCERP.Commons.CaldeNia.Commons
 			return new CommonsCommon();
 		}
 
-		// 行の会社CD（行がない・列がない・値がない場合は null）
+		// 行の会社CD（元の値を読むので削除行も可。行がない・列がない・値がない場合は null）
 		public string GetCD(DataRow row)
 		{
 			return GetRowText(row, "CD");
 		}
 
-		// 行の会社CD2（行がない・列がない・値がない場合は null）
+		// 行の会社CD2（元の値を読むので削除行も可。行がない・列がない・値がない場合は null）
 		public string GetCD2(DataRow row)
 		{
 			return GetRowText(row, "CD2");
@@ -32,9 +34,13 @@ namespace SELRIVAN.Applications.MBCERP.Commons.CaldeNia.Commons
 		private static string GetRowText(DataRow row, string columnName)
 		{
 			string text = null;
-			if (row != null && row.Table.Columns.Contains(columnName) && !row.IsNull(columnName))
+			if (row != null && row.Table.Columns.Contains(columnName))
 			{
-				text = (string)row[columnName];
+				object value = MBCDBCommon.GetOriginalValue(row, columnName);
+				if (value != DBNull.Value)
+				{
+					text = (string)value;
+				}
 			}
 			return text;
 		}
