@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build SELRIVAN.sln -nologo -v:q -nodeReuse:false
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a mono "$runner" tests/SELRIVAN.Tests/bin/Debug/net48/SELRIVAN.Tests.dll -parallel none
+timeout 1200 xvfb-run -a mono "$runner" tests/SELRIVAN.Tests/bin/Debug/net48/SELRIVAN.Tests.dll -parallel none

@@ -28,69 +28,72 @@ namespace SELRIVAN.Tests
         [Fact]
         public void TypeWithSystemDataAndItsEntriesAreSavedFromTheScreens()
         {
-            using (new TestDatabase())
+            ScreenThread.Run(delegate
             {
-                MBCDBFormBase list = (MBCDBFormBase)SELRIVANCommon.CreateInstance("UniversalListForm");
-                Assert.True(list.OpenForm(new SELRIVANFormControlParams(SELRIVANCommon.FormModeEnum.View, new Hashtable())));
-                list.Show();
-                Click(list, "新規");
-                UniversalTypeDataForm typeForm = Application.OpenForms.OfType<UniversalTypeDataForm>().Single();
-                Bound(typeForm, "Name").EditValue = "Quote_Status";
-                Bound(typeForm, "DisplayValue").EditValue = "見積状態";
-
-                // The settings dialog is modal: fill it in once it shows, as the user would, and press OK.
-                EventHandler fillDialog = null;
-                fillDialog = delegate
+                using (new TestDatabase())
                 {
-                    UniversalSystemEditForm dialog = Application.OpenForms.OfType<UniversalSystemEditForm>().SingleOrDefault();
-                    if (dialog != null && dialog.Visible)
+                    MBCDBFormBase list = (MBCDBFormBase)SELRIVANCommon.CreateInstance("UniversalListForm");
+                    Assert.True(list.OpenForm(new SELRIVANFormControlParams(SELRIVANCommon.FormModeEnum.View, new Hashtable())));
+                    list.Show();
+                    Click(list, "新規");
+                    UniversalTypeDataForm typeForm = Application.OpenForms.OfType<UniversalTypeDataForm>().Single();
+                    Bound(typeForm, "Name").EditValue = "Quote_Status";
+                    Bound(typeForm, "DisplayValue").EditValue = "見積状態";
+
+                    // The settings dialog is modal: fill it in once it shows, as the user would, and press OK.
+                    EventHandler fillDialog = null;
+                    fillDialog = delegate
                     {
-                        Application.Idle -= fillDialog;
-                        GridView settings = Grid(dialog);
-                        AddGridRow(settings, "Code", "Name", "Name", "状態名", "CanSetting", true);
-                        AddGridRow(settings, "Code", "Text1", "CanSetting", false);
-                        Find<SELRIVANButton>(dialog, "OK").PerformClick();
+                        UniversalSystemEditForm dialog = Application.OpenForms.OfType<UniversalSystemEditForm>().SingleOrDefault();
+                        if (dialog != null && dialog.Visible)
+                        {
+                            Application.Idle -= fillDialog;
+                            GridView settings = Grid(dialog);
+                            AddGridRow(settings, "Code", "Name", "Name", "状態名", "CanSetting", true);
+                            AddGridRow(settings, "Code", "Text1", "CanSetting", false);
+                            Find<SELRIVANButton>(dialog, "OK").PerformClick();
+                        }
+                    };
+                    Application.Idle += fillDialog;
+                    Find<SELRIVANButton>(typeForm, "システムデータ設定").PerformClick();
+                    Click(typeForm, "登録");
+                    Wait(typeForm, false);
+
+                    UniversalLocalRule rule = (UniversalLocalRule)SELRIVANCommon.CreateInstance("UniversalLocalRule");
+                    IDbConnection connection = TestDatabase.Open(rule);
+                    UniversalLocalDataSet.CMN_UniversalRow type = rule.GetDataByUniversalTypeCode(this, connection, null, null, null, "00000000").Cast<UniversalLocalDataSet.CMN_UniversalRow>().Single(r => r.Name == "Quote_Status");
+                    Assert.Matches("^[0-9]{8}$", type.UniversalCode);
+                    Assert.Equal(type.UniversalCode, Bound(typeForm, "UniversalCode").EditValue);
+                    UniversalSystemDataSet systemData = new UniversalSystemDataSet();
+                    SELRIVANCommon.ReadXMLString(systemData, type.SystemText1);
+                    Assert.False(systemData.SystemTable.FindByCode("Text1").CanSetting);
+                    typeForm.Close();
+
+                    // The new type is in the list: its entries open from there.
+                    GridView types = Grid(list);
+                    types.FocusedRowHandle = Enumerable.Range(0, types.RowCount).Single(i => (string)types.GetDataRow(i)["Name"] == "Quote_Status");
+                    Click(list, "明細編集");
+                    UniversalDataForm dataForm = Application.OpenForms.OfType<UniversalDataForm>().Single();
+                    GridView entries = Grid(dataForm);
+                    Assert.False(entries.Columns.Cast<GridColumn>().Single(c => c.FieldName == "Text1").Visible);
+                    GridColumn name = entries.Columns.Cast<GridColumn>().Single(c => c.FieldName == "Name");
+                    Assert.True(name.Visible);
+                    Assert.Equal("状態名", name.Caption);
+                    foreach (string entryName in new[] { "Open", "Closed" })
+                    {
+                        Click(dataForm, "新規");
+                        entries.SetRowCellValue(entries.FocusedRowHandle, name, entryName);
+                        Click(dataForm, "更新");
+                        Wait(dataForm, false);
                     }
-                };
-                Application.Idle += fillDialog;
-                Find<SELRIVANButton>(typeForm, "システムデータ設定").PerformClick();
-                Click(typeForm, "登録");
-                Wait(typeForm, false);
 
-                UniversalLocalRule rule = (UniversalLocalRule)SELRIVANCommon.CreateInstance("UniversalLocalRule");
-                IDbConnection connection = TestDatabase.Open(rule);
-                UniversalLocalDataSet.CMN_UniversalRow type = rule.GetDataByUniversalTypeCode(this, connection, null, null, null, "00000000").Cast<UniversalLocalDataSet.CMN_UniversalRow>().Single(r => r.Name == "Quote_Status");
-                Assert.Matches("^[0-9]{8}$", type.UniversalCode);
-                Assert.Equal(type.UniversalCode, Bound(typeForm, "UniversalCode").EditValue);
-                UniversalSystemDataSet systemData = new UniversalSystemDataSet();
-                SELRIVANCommon.ReadXMLString(systemData, type.SystemText1);
-                Assert.False(systemData.SystemTable.FindByCode("Text1").CanSetting);
-                typeForm.Close();
-
-                // The new type is in the list: its entries open from there.
-                GridView types = Grid(list);
-                types.FocusedRowHandle = Enumerable.Range(0, types.RowCount).Single(i => (string)types.GetDataRow(i)["Name"] == "Quote_Status");
-                Click(list, "明細編集");
-                UniversalDataForm dataForm = Application.OpenForms.OfType<UniversalDataForm>().Single();
-                GridView entries = Grid(dataForm);
-                Assert.False(entries.Columns.Cast<GridColumn>().Single(c => c.FieldName == "Text1").Visible);
-                GridColumn name = entries.Columns.Cast<GridColumn>().Single(c => c.FieldName == "Name");
-                Assert.True(name.Visible);
-                Assert.Equal("状態名", name.Caption);
-                foreach (string entryName in new[] { "Open", "Closed" })
-                {
-                    Click(dataForm, "新規");
-                    entries.SetRowCellValue(entries.FocusedRowHandle, name, entryName);
-                    Click(dataForm, "更新");
-                    Wait(dataForm, false);
+                    UniversalLocalDataSet.CMN_UniversalDataTable saved = rule.GetDataByUniversalTypeCode(this, connection, null, null, null, type.UniversalCode);
+                    Assert.Equal(new[] { "Open:00000001:10", "Closed:00000002:20" }, saved.Cast<UniversalLocalDataSet.CMN_UniversalRow>().Select(r => r.Name + ":" + r.UniversalCode + ":" + r.OrderNo));
+                    Wait(dataForm, true);
+                    list.Close();
+                    connection.Close();
                 }
-
-                UniversalLocalDataSet.CMN_UniversalDataTable saved = rule.GetDataByUniversalTypeCode(this, connection, null, null, null, type.UniversalCode);
-                Assert.Equal(new[] { "Open:00000001:10", "Closed:00000002:20" }, saved.Cast<UniversalLocalDataSet.CMN_UniversalRow>().Select(r => r.Name + ":" + r.UniversalCode + ":" + r.OrderNo));
-                Wait(dataForm, true);
-                list.Close();
-                connection.Close();
-            }
+            });
         }
 
         /// <summary>Clicks the tool bar button with the caption, as the user would (a disabled one does nothing).</summary>
@@ -110,10 +113,7 @@ namespace SELRIVAN.Tests
             }
             foreach (MBCDBControlBase control in controls)
             {
-                while (control.IsBusy)
-                {
-                    Application.DoEvents();
-                }
+                ScreenThread.WaitUntil(() => !control.IsBusy);
             }
             Application.DoEvents();
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -212,75 +211,52 @@ namespace SELRIVAN.Tests
         #region driving the screens
 
         /// <summary>
-        /// The context of the screen thread: background jobs post their completions here, and they run while the test
-        /// waits (WaitUntil). Mono's WindowsFormsSynchronizationContext would send them to the thread that made the
-        /// first one, maybe another test's.
-        /// </summary>
-        private sealed class ScreenContext : SynchronizationContext
-        {
-            public readonly BlockingCollection<Action> Posted = new BlockingCollection<Action>();
-
-            public override void Post(SendOrPostCallback callback, object state)
-            {
-                Posted.Add(delegate { callback(state); });
-            }
-        }
-
-        /// <summary>
-        /// Runs the scenario on a thread of its own (with a ScreenContext, which controls may not replace meanwhile),
-        /// under the main window with a main menu, against fresh copies of the databases. Message boxes fail the test.
+        /// Runs the scenario on a screen thread (ScreenThread) under the main window with a main menu, against fresh copies
+        /// of the databases. Message boxes fail the test.
         /// </summary>
         private void RunScreens(Action scenario)
         {
-            Exception failure = null;
-            bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            Thread thread = new Thread(delegate()
+            try
             {
-                SynchronizationContext.SetSynchronizationContext(new ScreenContext());
-                HashSet<Form> answered = new HashSet<Form>();
-                System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer();
-                watcher.Interval = 100;
-                watcher.Tick += delegate { AnswerDialogs(answered); };
-                watcher.Start();
-                try
+                ScreenThread.Run(delegate
                 {
-                    using (new TestDatabase())
+                    HashSet<Form> answered = new HashSet<Form>();
+                    System.Windows.Forms.Timer watcher = new System.Windows.Forms.Timer();
+                    watcher.Interval = 100;
+                    watcher.Tick += delegate { AnswerDialogs(answered); };
+                    watcher.Start();
+                    try
                     {
-                        main = new MainForm();
-                        main.Show();
-                        menu = new SELRIVANMainMenuFormBase();
-                        menu.MdiParent = main;
-                        menu.Show();
-                        try
+                        using (new TestDatabase())
                         {
-                            scenario();
-                            Assert.Empty(errors);
-                        }
-                        finally
-                        {
-                            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                            main = new MainForm();
+                            main.Show();
+                            menu = new SELRIVANMainMenuFormBase();
+                            menu.MdiParent = main;
+                            menu.Show();
+                            try
                             {
-                                form.Dispose();
+                                scenario();
+                                Assert.Empty(errors);
+                            }
+                            finally
+                            {
+                                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                                {
+                                    form.Dispose();
+                                }
                             }
                         }
                     }
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                }
-                watcher.Dispose();
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            bool ended = thread.Join(TimeSpan.FromMinutes(5));
-            WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
-            Assert.True(ended, "the screens did not finish");
-            if (failure != null)
+                    finally
+                    {
+                        watcher.Dispose();
+                    }
+                });
+            }
+            catch (Exception ex)
             {
-                throw new Exception(failure.Message + (errors.Count > 0 ? " / shown: " + string.Join(" | ", errors) : string.Empty), failure);
+                throw new Exception(ex.Message + (errors.Count > 0 ? " / shown: " + string.Join(" | ", errors) : string.Empty), ex);
             }
         }
 
@@ -327,17 +303,7 @@ namespace SELRIVAN.Tests
 
         private static void WaitUntil(Func<bool> condition)
         {
-            DateTime limit = DateTime.Now.AddSeconds(60);
-            Action posted;
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < limit, "timed out waiting");
-                Application.DoEvents();
-                if (((ScreenContext)SynchronizationContext.Current).Posted.TryTake(out posted, 20))
-                {
-                    posted();
-                }
-            }
+            ScreenThread.WaitUntil(condition);
         }
 
         private static void WaitWhileBusy(MBCDBControlBase control)
