@@ -950,16 +950,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
         {
             set.ListBindingSource.EndEdit();
             DataRow row = GetCurrentRow(set);
-            bool changed = row != null && row.RowState != DataRowState.Unchanged;
-            if (!changed || QuestionMessageBox(string.Format(SELRIVANMessage.CONFIRM_CANCELEDIT, DialogTitle)) == DialogResult.Yes)
-            {
-                if (changed)
-                {
-                    row.RejectChanges();
-                }
-                set.ListBindingSource.ResetBindings(false);
-                SetFormMode(set, SELRIVANCommon.FormModeEnum.View, true, true);
-            }
+            CancelChanges(set, row != null && row.RowState != DataRowState.Unchanged, delegate { row.RejectChanges(); });
         }
 
         /// <summary>
@@ -969,12 +960,16 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
         {
             set.ListBindingSource.EndEdit();
             DataTable table = GetListTable(set);
-            bool changed = table != null && table.GetChanges() != null;
+            CancelChanges(set, table != null && table.GetChanges() != null, delegate { table.RejectChanges(); });
+        }
+
+        private void CancelChanges(SELRIVANFormControlSet set, bool changed, MethodInvoker reject)
+        {
             if (!changed || QuestionMessageBox(string.Format(SELRIVANMessage.CONFIRM_CANCELEDIT, DialogTitle)) == DialogResult.Yes)
             {
                 if (changed)
                 {
-                    table.RejectChanges();
+                    reject();
                 }
                 set.ListBindingSource.ResetBindings(false);
                 SetFormMode(set, SELRIVANCommon.FormModeEnum.View, true, true);
