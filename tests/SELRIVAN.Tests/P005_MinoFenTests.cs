@@ -104,6 +104,28 @@ namespace SELRIVAN.Tests
         }
 
         [Fact]
+        public void DeletedLineLeavesTheTotalsOfTheRemainingLines()
+        {
+            using (new TestDatabase())
+            {
+                IDbConnection connection = TestDatabase.Open(quoteRule);
+                IDbTransaction transaction = connection.BeginTransaction();
+                QuoteLocalDataSet.SLM_QuoteRow quote = SaveQuote(connection, transaction);
+                QuoteHeaderLocalDataSet.SLM_QuoteHeaderRow header = headerRule.GetDataByQuoteCode(this, connection, transaction, null, null, quote.QuoteCode)[0];
+                QuoteDetailLocalDataSet.SLM_QuoteDetailDataTable lines = detailRule.GetDataByCode1Code2(this, connection, transaction, null, null, quote.QuoteCode, header.QuoteHeaderCode);
+
+                // The parent line goes; its child line is not a top-level line, so nothing is left to total.
+                lines[0].Delete();
+                detailRule.UserDataDelete(this, connection, transaction, lines[0], false);
+                transaction.Commit();
+                header = headerRule.GetDataByQuoteCode(null, null, quote.QuoteCode)[0];
+                quote = quoteRule.GetDataByCode(null, null, quote.QuoteCode)[0];
+                Assert.Equal(new[] { 0m, 0m, 0m, 0m, 0m }, new[] { header.QuoteAmount, header.ExciseDuty, header.AmountSales, quote.QuoteAmount, quote.AmountSales });
+                connection.Close();
+            }
+        }
+
+        [Fact]
         public void VersionsAndQuotesAreCopiedWithLinesAndDeletedWithThem()
         {
             using (new TestDatabase())
@@ -162,12 +184,13 @@ namespace SELRIVAN.Tests
                 template.FormatTypeCode = "Quote";
                 template.TemplateData = Encoding.UTF8.GetBytes(
                     "<?xml version=\"1.0\"?><Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">" +
-                    "<Worksheet ss:Name=\"Quote\"><Table><Row><Cell><Data ss:Type=\"String\">No. $SLM_Quote.QuoteCode$</Data></Cell>" +
-                    "<Cell><Data ss:Type=\"String\">$SLM_QuoteHeader.CustomerName$ 御中 {$SLM_QuoteHeader.AmountSales$:#,0}円</Data></Cell></Row></Table></Worksheet>" +
+                    "<Worksheet ss:Name=\"Quote\"><Table><Row><Cell><Data ss:Type=\"String\">No. $SLM_Quote.QuoteCode$</Data></Cell></Row></Table></Worksheet>" +
+                    "<Worksheet ss:Name=\"Head\"><Table><Row><Cell><Data ss:Type=\"String\">$SLM_QuoteHeader.CustomerName$ 御中 {$SLM_QuoteHeader.AmountSales$:#,0}円</Data></Cell></Row></Table></Worksheet>" +
                     "<Worksheet ss:Name=\"Detail\"><Table><Row><Cell><Data ss:Type=\"String\">$SLM_QuoteDetail.QuoteItemName_1$</Data></Cell></Row></Table></Worksheet>" +
                     "<Worksheet ss:Name=\"Sub\"><Table><Row><Cell><Data ss:Type=\"String\">$SLM_QuoteDetail.QuoteItemName$: $SLM_QuoteDetail.QuoteItemName_1$</Data></Cell>" +
                     "<Cell><Data ss:Type=\"String\">{$SLM_QuoteDetail.AmountPrice_1$:#,0}</Data></Cell></Row></Table></Worksheet></Workbook>");
-                template.SheetName = template.HeaderSheetName = "Quote";
+                template.SheetName = "Quote";
+                template.HeaderSheetName = "Head";
                 template.DetailSheetName = "Detail";
                 template.DetailSheetName2 = "Sub";
                 foreach (string column in new[] { "SheetMaxX", "HeaderSheetMaxX", "DetailSheetMaxX", "DetailSheet2MaxX" })
@@ -188,12 +211,12 @@ namespace SELRIVAN.Tests
 
                 MBCMSExcel excel = new MBCMSExcel();
                 object book = excel.OpenWorkbook(excel.CreateExcelObject(), fileName, true);
-                Assert.Equal(new[] { "Quote", "Detail", "Sub_2" }, excel.GetWorksheetNames(book).Cast<string>());
+                Assert.Equal(new[] { "Quote", "Head", "Detail", "Sub_2" }, excel.GetWorksheetNames(book).Cast<string>());
                 Func<int, int, object> cell = (sheet, column) => excel.GetTextFromCell(excel.GetCells(excel.GetWorksheet(book, sheet), 1, column));
                 Assert.Equal("No. " + quote.QuoteCode, cell(1, 1));
-                Assert.Equal("山田商事 御中 1,085円", cell(1, 2));
-                Assert.Equal("サーバー一式", cell(2, 1));
-                Assert.Equal(new object[] { "サーバー一式: 保守", "500" }, new[] { cell(3, 1), cell(3, 2) });
+                Assert.Equal("山田商事 御中 1,085円", cell(2, 1));
+                Assert.Equal("サーバー一式", cell(3, 1));
+                Assert.Equal(new object[] { "サーバー一式: 保守", "500" }, new[] { cell(4, 1), cell(4, 2) });
             }
         }
     }

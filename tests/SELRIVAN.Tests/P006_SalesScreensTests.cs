@@ -152,8 +152,20 @@ namespace SELRIVAN.Tests
                 Assert.Equal("山田商事", Shown(header, "CustomerName"));
                 Assert.Equal("サーバー一式", lines.GetRowCellValue(0, lines.Columns["QuoteItemName"]));
 
-                // Version 2 copied from version 1 and made the main one.
+                // The version put in edit puts the quote in Add mode; its save stores the stored quote's new subject.
                 Click(quoteForm, "キャンセル(&C)");
+                Click(quoteControl, "編集(&E)");
+                Type(quoteControl, "QuoteName", "サーバー入替");
+                Click(quoteForm, "見積保存(&S)");
+                WaitWhileBusy(quoteControl);
+                QuoteLocalRule quoteRule = (QuoteLocalRule)SELRIVANCommon.CreateInstance("QuoteLocalRule");
+                using (TestDatabase.Open(quoteRule))
+                {
+                    Assert.Equal("サーバー入替", quoteRule.GetDataByCode(null, null, quoteCode)[0].QuoteName);
+                }
+
+                // Version 2 copied from version 1 and made the main one.
+                Click(quoteControl, "キャンセル(&C)");
                 Click(quoteControl, "バージョンコピー(&p)");
                 WaitUntil(() => BarButtons(quoteControl, "/ 2").Any() && lines.RowCount == 1 && Enabled(quoteControl, "メイン変更(&h)"));
                 WaitWhileBusy(quoteControl);

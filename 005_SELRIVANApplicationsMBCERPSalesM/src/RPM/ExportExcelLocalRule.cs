@@ -58,7 +58,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.MinoFen.RPM {
                         if (((formatRow.HeaderSheetName != formatRow.DetailSheetName) 
                                     || (formatRow.HeaderSheetName != formatRow.DetailSheetName2))) {
                             // ヘッダデータの埋め込み
-                            this.AssignData(workbook, formatRow, adjustedHeaderData);
+                            this.AssignHeaderData(workbook, formatRow, adjustedHeaderData);
                         }
                         SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.LogWriteMessage(this, System.Diagnostics.TraceEventType.Verbose, "詳細データの書き込み");
                         if (flatFormat) {

@@ -784,9 +784,12 @@ namespace SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM
 
         public int UserDataDelete(object sender, IDbConnection connection, IDbTransaction transaction, DataRow row, bool isOverride)
         {
+            DataRow keyRow = GetKeyRow(row);
             int result = DataDelete(sender, connection, transaction, row, isOverride);
 
             SELRIVANCommon.LogWriteMessage(this, TraceEventType.Information, 0, row, SELRIVANMessage.LOG_USERDATADELETE);
+
+            SyncToParent(sender, connection, transaction, keyRow);
 
             return result;
         }
@@ -800,8 +803,11 @@ namespace SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM
                 for (int ii = dt.Rows.Count - 1; ii >= 0; ii--)
                 {
                     DataRow row = dt.Rows[ii];
+                    DataRow keyRow = GetKeyRow(row);
 
                     int count = DataDelete(sender, connection, transaction, row, isOverride);
+
+                    SyncToParent(sender, connection, transaction, keyRow);
 
                     result = result + count;
                 }
@@ -820,6 +826,18 @@ namespace SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM
             QuoteDetailLocalDataSet.SLM_QuoteDetailRow detailRow = (QuoteDetailLocalDataSet.SLM_QuoteDetailRow)row;
 
             syncController.SyncData(sender, connection, transaction, detailRow);
+        }
+
+        // 削除された行のキーは元の版からしか読めないため、削除の前に元の値を別の行へ写す
+        DataRow GetKeyRow(DataRow row)
+        {
+            if (row.RowState != DataRowState.Deleted)
+            {
+                return row;
+            }
+            DataRow keyRow = row.Table.NewRow();
+            SELRIVANCommon.ConvertDataRow(row, keyRow, false, true, null, DataRowVersion.Original);
+            return keyRow;
         }
 
         #endregion SyncToParentData

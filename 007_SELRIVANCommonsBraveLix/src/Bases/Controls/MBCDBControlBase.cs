@@ -1236,7 +1236,7 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
         }
 
         /// <summary>
-        /// Saves the current row as a new record (the rule's UserDataAdd) when it is valid.
+        /// Saves the current row as a new record (the rule's UserDataAdd), or its changes when it is stored, when it is valid.
         /// </summary>
         protected virtual void AddMethod(SELRIVANFormControlSet set)
         {
@@ -1270,7 +1270,15 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Controls
             DataRow copy = (DataRow)((Hashtable)e.Argument)[RESULT_FIELD];
             RunRuleJob(sender, e, false, delegate(IMBCLocalBusinessRule rule, IDbConnection connection, IDbTransaction transaction)
             {
-                rule.UserDataAdd(this, connection, transaction, copy);
+                // A row that is already stored (a set put in Add mode by its host) is updated.
+                if (copy.RowState == DataRowState.Modified)
+                {
+                    rule.UserDataUpdate(this, connection, transaction, copy, false);
+                }
+                else
+                {
+                    rule.UserDataAdd(this, connection, transaction, copy);
+                }
                 return copy;
             });
         }
