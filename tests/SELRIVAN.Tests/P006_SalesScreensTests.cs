@@ -121,7 +121,10 @@ namespace SELRIVAN.Tests
 
                 // Export with the uploaded template (listed once the quote screen has read the templates).
                 WaitUntil(() => quoteControl.ExportExcelBindingSource.Count == 1);
-                quoteControl.BarTemplate.EditValue = ((DataRowView)quoteControl.ExportExcelBindingSource[0])["RowID"];
+                ToolStripComboBox template = Descendants(quoteForm, false).OfType<ToolStrip>().SelectMany(s => s.Items.OfType<ToolStripComboBox>()).Single();
+                template.ComboBox.DroppedDown = true;
+                template.SelectedItem = "見積書";
+                template.ComboBox.DroppedDown = false;
                 string exported = Path.Combine(TestDatabase.Folder, "exported.xls");
                 dialogs.Enqueue(ChooseFile(exported));
                 Click(quoteForm, "Excel出力(&X)");

@@ -98,7 +98,15 @@ namespace DevExpress.XtraBars
                 }
                 if (!(t is ToolStripControlHost))
                 {
-                    t.Click += delegate { OnClick(); };
+                    t.Click += delegate
+                    {
+                        // A link picked from the bar's overflow drop-down closes it, as a menu closes on a pick.
+                        if (t.IsOnOverflow)
+                        {
+                            t.Owner.OverflowButton.HideDropDown();
+                        }
+                        OnClick();
+                    };
                 }
                 StripItems.Add(t);
                 ApplyState(t);
@@ -277,7 +285,11 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>An editor in a bar: its caption as a label, then a text box showing EditValue.</summary>
+    /// <summary>
+    /// An editor in a bar: its caption as a label, then a text box showing EditValue; with a lookup
+    /// repository item, a drop-down list of the lookup's display texts whose pick sets EditValue to the
+    /// row's key. The list is read from the lookup's data source each time it drops down.
+    /// </summary>
     public class BarEditItem : BarItem
     {
         private object _EditValue;
@@ -306,6 +318,21 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem[] CreateStripItems(bool inMenu, bool inStatusBar)
         {
+            RepositoryItemLookUpEditBase lookUp = Edit as RepositoryItemLookUpEditBase;
+            if (lookUp != null)
+            {
+                ToolStripComboBox list = new ToolStripComboBox();
+                list.DropDownStyle = ComboBoxStyle.DropDownList;
+                list.DropDown += delegate { ShowList(list, lookUp); };
+                list.SelectedIndexChanged += delegate
+                {
+                    if (!_Updating)
+                    {
+                        _EditValue = list.SelectedIndex >= 0 ? lookUp.GetKeyValue(list.SelectedIndex) : null;
+                    }
+                };
+                return new ToolStripItem[] { new ToolStripLabel(), list };
+            }
             ToolStripTextBox box = new EditBox();
             box.TextChanged += delegate
             {
@@ -317,9 +344,34 @@ namespace DevExpress.XtraBars
             return new ToolStripItem[] { new ToolStripLabel(), box };
         }
 
+        /// <summary>Fills the list with the lookup's rows and selects the row of EditValue.</summary>
+        private void ShowList(ToolStripComboBox list, RepositoryItemLookUpEditBase lookUp)
+        {
+            bool updating = _Updating;
+            _Updating = true;
+            try
+            {
+                list.Items.Clear();
+                for (int i = 0; i < lookUp.DataSourceRowCount; i++)
+                {
+                    list.Items.Add(Convert.ToString(lookUp.GetDisplayValue(i)));
+                }
+                list.SelectedIndex = lookUp.GetRowIndexByKeyValue(_EditValue);
+            }
+            finally
+            {
+                _Updating = updating;
+            }
+        }
+
         internal override void ApplyState(ToolStripItem t)
         {
             base.ApplyState(t);
+            if (t is ToolStripComboBox)
+            {
+                t.ToolTipText = Caption;
+                ShowList((ToolStripComboBox)t, (RepositoryItemLookUpEditBase)Edit);
+            }
             if (t is ToolStripTextBox)
             {
                 t.ToolTipText = Caption;

@@ -45,6 +45,9 @@ namespace DevExpress.XtraEditors
 
         public SimpleButton()
         {
+            // Mono drops the caption of a low button (22 px, as layout items size them) in the default
+            // Overlay layout; with no image, TextBeforeImage draws the same caption without that loss.
+            TextImageRelation = TextImageRelation.TextBeforeImage;
             appearance.Changed += delegate { appearance.ApplyTo(this); };
         }
 
