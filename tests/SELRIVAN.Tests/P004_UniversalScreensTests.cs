@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 using DevExpress.XtraGrid.Columns;
@@ -40,22 +41,32 @@ namespace SELRIVAN.Tests
                     Bound(typeForm, "Name").EditValue = "Quote_Status";
                     Bound(typeForm, "DisplayValue").EditValue = "見積状態";
 
-                    // The settings dialog is modal: fill it in once it shows, as the user would, and press OK.
+                    // The settings dialog is modal: fill it in once it shows, as the user would, and press OK (a failure closes it).
                     EventHandler fillDialog = null;
+                    Exception dialogFailure = null;
                     fillDialog = delegate
                     {
                         UniversalSystemEditForm dialog = Application.OpenForms.OfType<UniversalSystemEditForm>().SingleOrDefault();
                         if (dialog != null && dialog.Visible)
                         {
                             Application.Idle -= fillDialog;
-                            GridView settings = Grid(dialog);
-                            AddGridRow(settings, "Code", "Name", "Name", "状態名", "CanSetting", true);
-                            AddGridRow(settings, "Code", "Text1", "CanSetting", false);
-                            Find<SELRIVANButton>(dialog, "OK").PerformClick();
+                            try
+                            {
+                                GridView settings = Grid(dialog);
+                                AddGridRow(settings, "Code", "Name", "Name", "状態名", "CanSetting", true);
+                                AddGridRow(settings, "Code", "Text1", "CanSetting", false);
+                                Find<SELRIVANButton>(dialog, "OK").PerformClick();
+                            }
+                            catch (Exception ex)
+                            {
+                                dialogFailure = ex;
+                                dialog.Close();
+                            }
                         }
                     };
                     Application.Idle += fillDialog;
                     Find<SELRIVANButton>(typeForm, "システムデータ設定").PerformClick();
+                    Assert.Null(dialogFailure);
                     Click(typeForm, "登録");
                     Wait(typeForm, false);
 
@@ -123,13 +134,23 @@ namespace SELRIVAN.Tests
             return (GridView)Find<SELRIVANGridControl>(root, null).MainView;
         }
 
-        /// <summary>Adds a row in the grid's new-item row and types the values (field, value, ...) into it.</summary>
+        /// <summary>
+        /// Clicks the grid's new-item row twice, as a hurried user may, types the first value (field, value) into the editor
+        /// the new row opens, moves to the cells of the other values and gives them, and posts the row.
+        /// </summary>
         private static void AddGridRow(GridView view, params object[] values)
         {
-            view.AddNewRow();
-            for (int i = 0; i < values.Length; i += 2)
+            Label newItemRow = Find<Label>(view.GridControl, "Click here to add a new row");
+            MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            click.Invoke(newItemRow, new object[] { EventArgs.Empty });
+            click.Invoke(newItemRow, new object[] { EventArgs.Empty });
+            Assert.Equal(values[0], view.FocusedColumn.FieldName);
+            view.ActiveEditor.EditValue = values[1];
+            view.CloseEditor();
+            for (int i = 2; i < values.Length; i += 2)
             {
-                view.SetRowCellValue(view.FocusedRowHandle, view.Columns.Cast<GridColumn>().Single(c => c.FieldName == (string)values[i]), values[i + 1]);
+                view.FocusedColumn = view.Columns.Cast<GridColumn>().Single(c => c.FieldName == (string)values[i]);
+                view.SetRowCellValue(view.FocusedRowHandle, view.FocusedColumn, values[i + 1]);
             }
             view.UpdateCurrentRow();
         }

@@ -404,11 +404,16 @@ namespace DevExpress.XtraGrid.Views.Base
             list.EndEdit();
         }
 
-        /// <summary>Adds a new row to the list, focuses it and raises InitNewRow for it.</summary>
+        /// <summary>
+        /// Adds a new row to the list, raises InitNewRow for it and focuses it. A row changed in the view
+        /// (a new row not yet posted among them) is posted first; when it cannot be, it keeps the focus.
+        /// </summary>
         public void AddNewRow()
         {
             if (list == null || !list.AllowNew) return;
             CloseEditor();
+            object focused = GetRow(FocusedRowHandle);
+            if (focused != null && focused == modifiedRow && !PostRow(FocusedRowHandle, focused)) return;
             object row;
             int index;
             addingRow = true;
@@ -426,6 +431,7 @@ namespace DevExpress.XtraGrid.Views.Base
             modifiedRow = row;
             CheckRowCount();
             CheckFocusedRow();
+            OnDataChanged();
         }
 
         public override void RefreshData()
@@ -649,6 +655,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted
                 || e.ListChangedType == ListChangedType.PropertyDescriptorChanged)
                 properties = null;
+            if (e.ListChangedType == ListChangedType.Reset || e.ListChangedType == ListChangedType.ItemDeleted) ClearRowErrors();
             if (addingRow) return;
             CheckRowCount();
             CheckFocusedRow();
@@ -785,6 +792,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>Shows (or clears) the error of a row that failed validation.</summary>
         internal virtual void ShowRowError(int rowHandle, string errorText)
+        {
+        }
+
+        /// <summary>The rows were reloaded or one was removed: the errors shown are no longer theirs.</summary>
+        internal virtual void ClearRowErrors()
         {
         }
 

@@ -429,7 +429,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal override void ShowRowError(int rowHandle, string errorText)
         {
-            if (table != null && rowHandle >= 0 && rowHandle < table.RowCount) table.Rows[rowHandle].ErrorText = errorText;
+            if (table != null && rowHandle >= 0 && rowHandle < table.RowCount) table.SetRowError(rowHandle, errorText);
+        }
+
+        internal override void ClearRowErrors()
+        {
+            if (table == null) return;
+            for (int i = 0; i < table.RowCount; i++) table.SetRowError(i, string.Empty);
         }
 
         /// <summary>Gives a cell being drawn the row's appearance (RowStyle) and, without the focused-row appearance, no highlight.</summary>
