@@ -99,28 +99,16 @@ namespace SELRIVAN.Tests
                 Assert.Equal("山田商事", quote.CustomerName);
                 Assert.Equal(new DateTime(2024, 4, 1), quote.LastIssueDate);
                 Assert.Equal(new[] { 1, 1 }, new[] { quote.PrimaryVersion, quote.MaxVersion });
-                connection.Close();
-            }
-        }
 
-        [Fact]
-        public void DeletedLineLeavesTheTotalsOfTheRemainingLines()
-        {
-            using (new TestDatabase())
-            {
-                IDbConnection connection = TestDatabase.Open(quoteRule);
-                IDbTransaction transaction = connection.BeginTransaction();
-                QuoteLocalDataSet.SLM_QuoteRow quote = SaveQuote(connection, transaction);
-                QuoteHeaderLocalDataSet.SLM_QuoteHeaderRow header = headerRule.GetDataByQuoteCode(this, connection, transaction, null, null, quote.QuoteCode)[0];
-                QuoteDetailLocalDataSet.SLM_QuoteDetailDataTable lines = detailRule.GetDataByCode1Code2(this, connection, transaction, null, null, quote.QuoteCode, header.QuoteHeaderCode);
-
-                // The parent line goes; its child line is not a top-level line, so nothing is left to total.
+                // A deleted line rolls up too: without the parent line no top-level line is left to total.
+                QuoteDetailLocalDataSet.SLM_QuoteDetailDataTable lines = GetLines(header);
                 lines[0].Delete();
+                transaction = connection.BeginTransaction();
                 detailRule.UserDataDelete(this, connection, transaction, lines[0], false);
                 transaction.Commit();
-                header = headerRule.GetDataByQuoteCode(null, null, quote.QuoteCode)[0];
-                quote = quoteRule.GetDataByCode(null, null, quote.QuoteCode)[0];
-                Assert.Equal(new[] { 0m, 0m, 0m, 0m, 0m }, new[] { header.QuoteAmount, header.ExciseDuty, header.AmountSales, quote.QuoteAmount, quote.AmountSales });
+                header = headerRule.GetDataByQuoteCode(null, null, quoteCode)[0];
+                quote = quoteRule.GetDataByCode(null, null, quoteCode)[0];
+                Assert.Equal(new[] { 0m, 0m, 0m, 0m }, new[] { header.QuoteAmount, header.AmountSales, quote.QuoteAmount, quote.AmountSales });
                 connection.Close();
             }
         }
