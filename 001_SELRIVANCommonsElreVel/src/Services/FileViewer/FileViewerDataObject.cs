@@ -61,9 +61,10 @@ namespace SELRIVAN.Commons.ElreVel.Services.FileViewer
             else if (string.Compare(format, FileViewerMethod.CFSTR_PERFORMEDDROPEFFECT, StringComparison.OrdinalIgnoreCase) == 0)
             {
                 // The target signals the finished drop here, so the buffered contents of the file
-                // at the last index are closed to release memory; a null Stream would throw.
+                // at the last index are closed to release memory; with no Stream nothing is closed.
                 FileViewerParameter item = m_SelectedItems[m_lindex];
-                item.Stream.Close();
+                if (item.Stream != null)
+                    item.Stream.Close();
             }
 
             // The answer always comes from the base store, which the branches above fill in first.
