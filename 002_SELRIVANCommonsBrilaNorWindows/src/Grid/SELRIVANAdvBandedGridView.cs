@@ -206,12 +206,12 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
             string result = String.Empty;
             int[] rows = new int[0];
 
-            // AllRow copies every visible row handle from 0 to RowCount - 1, so selection is
+            // AllRow copies every data row handle from 0 to DataRowCount - 1, so selection is
             // ignored.
             if (param.CopyType == SELRIVANGridCopyParameter.CopyTypeEnum.AllRow)
             {
                 ArrayList al = new ArrayList();
-                for (int i = 0; i < this.RowCount; i++)
+                for (int i = 0; i < this.DataRowCount; i++)
                 {
                     al.Add(i);
                 }

@@ -295,6 +295,13 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return list != null ? list.Count : 0; }
         }
 
+        /// <summary>The number of data rows; the views do not group, so every row is a data row.</summary>
+        [Browsable(false)]
+        public int DataRowCount
+        {
+            get { return RowCount; }
+        }
+
         /// <summary>The focused row (the list's current item); InvalidRowHandle when there are no rows.</summary>
         [Browsable(false)]
         public int FocusedRowHandle
