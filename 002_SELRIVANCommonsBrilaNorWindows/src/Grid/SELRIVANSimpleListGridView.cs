@@ -287,11 +287,11 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
             _IsRowCountChanging = false;
         }
 
+        private bool _IsSettingList = false;
         public void ClearSelectedList()
         {
-            // Does nothing while read-only, which also means SetSelectedList cannot clear old
-            // checks then.
-            if (!this.IsReadOnly)
+            // Does nothing while read-only, except when called from SetSelectedList.
+            if (!this.IsReadOnly || _IsSettingList)
             {
                 if (SelectionDisplayMode == SelectionDisplayModeEnum.MultiSelect)
                 {
@@ -321,6 +321,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
         {
             char i_ListDelimiterChar = ListDelimiterChar;
             string l_TempSelectedList = selectedList;
+            _IsSettingList = true;
 
             Hashtable l_Selected = new Hashtable();
             if (!string.IsNullOrEmpty(l_TempSelectedList))
@@ -368,6 +369,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
             {
                 ClearSelectedList();
             }
+            _IsSettingList = false;
         }
 
         private void gridView_RowStyle(object sender, RowStyleEventArgs e)
@@ -444,7 +446,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Grid
                 }
                 // A click that also moved focus was already handled in FocusedRowChanged; handling
                 // it here too would toggle the row back under Ctrl.
-                if (!_IsMoved)
+                if (!_IsMoved && hit.InRow)
                 {
                     DataRowView row = (DataRowView)GetRow(this.FocusedRowHandle);
                     if (row != null)

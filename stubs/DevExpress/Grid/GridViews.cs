@@ -611,6 +611,12 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
         /// <summary>The row at the point; InvalidRowHandle when the point is on no row.</summary>
         public int RowHandle { get; private set; }
+
+        /// <summary>Whether the point is on a row.</summary>
+        public bool InRow
+        {
+            get { return RowHandle != GridControl.InvalidRowHandle; }
+        }
     }
 
     /// <summary>Where a grid view's elements are: answers hit tests from the table's layout.</summary>
