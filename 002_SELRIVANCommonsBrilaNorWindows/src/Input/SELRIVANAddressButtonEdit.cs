@@ -171,7 +171,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
                 pos--;
                 int end = viewText.IndexOf(',', pos) != -1 ? viewText.IndexOf(',', pos) : viewText.Length;
                 int start = viewText.IndexOf(',', end) != -1 ? viewText.IndexOf(',', end) : viewText.Length;
-                start = viewText.IndexOf(',', end) != -1 ? viewText.IndexOf(',', end) : viewText.Length;
+                start = end < viewText.Length && viewText.IndexOf(',', end + 1) != -1 ? viewText.IndexOf(',', end + 1) : viewText.Length;
                 // When there is no further part, start equals end and the current part stays
                 // selected.
                 if (start > end)
