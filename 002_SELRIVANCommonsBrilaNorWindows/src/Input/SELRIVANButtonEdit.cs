@@ -237,12 +237,12 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
                 // ending comma is found.
                 upEnd--;
                 int beforeEndIndex = upText.IndexOf(',', upEnd) != -1 ? upText.IndexOf(',', upEnd) : upText.Length;
-                // Searching again from that comma finds the same index, so the branch below is
-                // taken only when no comma follows, where both equal the text length.
-                int endIndex = upText.IndexOf(',', beforeEndIndex) != -1 ? upText.IndexOf(',', beforeEndIndex) : upText.Length;
+                // Searching again from just past that comma finds the end of the next item; when no
+                // comma follows, both equal the text length and the branch below is skipped.
+                int endIndex = beforeEndIndex < upText.Length && upText.IndexOf(',', beforeEndIndex + 1) != -1 ? upText.IndexOf(',', beforeEndIndex + 1) : upText.Length;
 
                 //找後一個逗點
-                endIndex = upText.IndexOf(',', beforeEndIndex) != -1 ? upText.IndexOf(',', beforeEndIndex) : upText.Length;
+                endIndex = beforeEndIndex < upText.Length && upText.IndexOf(',', beforeEndIndex + 1) != -1 ? upText.IndexOf(',', beforeEndIndex + 1) : upText.Length;
 
                 //如果有下個逗點
                 if (endIndex > beforeEndIndex)
