@@ -38,8 +38,8 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
             base.OnClickButton(buttonInfo);
             if (buttonInfo.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)
             {
-                // Assumes EditValue holds a string; a value of another type makes the cast throw.
-                string text = (string)EditValue;
+                // Convert.ToString turns null and DBNull into an empty string and other values into their text.
+                string text = Convert.ToString(EditValue);
                 if (!String.IsNullOrEmpty(text) && this.Properties.Items.Contains(text))
                 {
                     this.Properties.Items.Remove(text);
