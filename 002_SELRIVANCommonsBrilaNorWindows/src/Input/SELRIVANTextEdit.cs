@@ -329,10 +329,11 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
         {
             try
             {
-                // Password boxes never show their text as a tooltip; PasswordChar '\0' means no
-                // masking.
+                // Password boxes never show their text as a tooltip; masking is set by
+                // PasswordChar or UseSystemPasswordChar.
                 if (this._AutoToolTip &&
-                    this.Properties.PasswordChar == char.MinValue)
+                    this.Properties.PasswordChar == char.MinValue &&
+                    !this.Properties.UseSystemPasswordChar)
                 {
                     this.ToolTip = this.Text;
                 }

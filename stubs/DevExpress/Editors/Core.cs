@@ -449,6 +449,7 @@ namespace DevExpress.XtraEditors
             textBox.ReadOnly = p.ReadOnly;
             textBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             textBox.PasswordChar = p.PasswordChar;
+            textBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
             textBox.CharacterCasing = p.CharacterCasing;
             textBox.TextAlign = ToHorizontalAlignment(p.Appearance.TextOptions.HAlignment);
             p.Appearance.ApplyTo(textBox);
@@ -744,6 +745,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int maxLength;
         private char passwordChar = char.MinValue;
+        private bool useSystemPasswordChar;
         private CharacterCasing characterCasing = CharacterCasing.Normal;
         private TextEditStyles textEditStyle = TextEditStyles.Standard;
         private readonly MaskProperties mask = new MaskProperties();
@@ -771,6 +773,14 @@ namespace DevExpress.XtraEditors.Repository
         {
             get { return passwordChar; }
             set { passwordChar = value; OnPropertiesChanged(); }
+        }
+
+        /// <summary>Masks the text with the system's password character.</summary>
+        [DefaultValue(false)]
+        public bool UseSystemPasswordChar
+        {
+            get { return useSystemPasswordChar; }
+            set { useSystemPasswordChar = value; OnPropertiesChanged(); }
         }
 
         [DefaultValue(CharacterCasing.Normal)]
@@ -804,6 +814,7 @@ namespace DevExpress.XtraEditors.Repository
                 if (source == null) return;
                 maxLength = source.maxLength;
                 passwordChar = source.passwordChar;
+                useSystemPasswordChar = source.useSystemPasswordChar;
                 characterCasing = source.characterCasing;
                 textEditStyle = source.textEditStyle;
                 mask.Assign(source.mask);
