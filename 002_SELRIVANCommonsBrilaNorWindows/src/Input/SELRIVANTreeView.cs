@@ -23,6 +23,11 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
         private string TEXT_FIELD = "Text";
         private string TREENODE_FIELD = "TreeNode";
 
+        /// <summary>
+        /// Worker started by the latest tree load; results from older workers are ignored.
+        /// </summary>
+        private BackgroundWorker currentWorker;
+
         #endregion
 
         #region Method
@@ -83,6 +88,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
         public void SetTreeByCodeLength(object dataObject, string valueField, string textField)
         {
             this.Nodes.Clear();
+            currentWorker = null;
 
             if (dataObject is BindingSource)
             {
@@ -114,6 +120,7 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
                     }
 
                     BackgroundWorker backgroundWorker = new BackgroundWorker();
+                    currentWorker = backgroundWorker;
                     backgroundWorker.DoWork += new DoWorkEventHandler(worker_DoWork);
                     backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
 
@@ -164,6 +171,10 @@ namespace SELRIVAN.Commons.BrilaNor.Windows.Input
         {
             try
             {
+                if (sender != currentWorker)
+                {
+                    return;
+                }
                 Hashtable hash = (Hashtable)e.Result;
                 if (hash != null && hash.Contains(TREENODE_FIELD))
                 {
