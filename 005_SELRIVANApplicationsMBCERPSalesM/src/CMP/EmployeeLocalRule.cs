@@ -243,7 +243,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.MinoFen.CMP
             //フィルター文字を付け足す
             SELRIVANQueryDataSet filter = (SELRIVANQueryDataSet)filterDataSet;
 
-            cmdFilter = filter.GetFilter();
+            cmdFilter = filter == null ? null : filter.GetFilter();
             if (!string.IsNullOrEmpty(cmdFilter))
             {
                 //フィルター条件指定があれば修正する。
@@ -269,7 +269,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.MinoFen.CMP
             }
 
             //フィルター
-            dataView.RowFilter = filter.GetFilter(false);
+            dataView.RowFilter = filter == null ? string.Empty : filter.GetFilter(false);
 
             DataRow row = null;
             foreach (DataRowView rowView in dataView)
