@@ -86,11 +86,14 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Commons
         }
 
         /// <summary>
-        /// Opens a fresh connection and begins a transaction on it. The background load closes that
-        /// connection, so nothing else should use it after this call.
+        /// When the cache is not yet set, opens a fresh connection and begins a transaction on it.
+        /// The background load closes that connection, so nothing else should use it after this
+        /// call.
         /// </summary>
         public static EmployeeLocalDataSet GetEmployeeDatSet(object sender, SELRIVANQueryDataSet filterDataSet, bool refresh)
         {
+            if (_EmployeeLocalDataSet != null)
+                return _EmployeeLocalDataSet;
             IDbConnection connection = GetEmployeeConnection();
             IDbTransaction transaction = GetEmployeeTransaction(connection);
 
@@ -243,6 +246,8 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Commons
 
         public static UniversalLocalDataSet GetUniversalDatSet(object sender, String name, bool refresh)
         {
+            if (_UniversalDataSets.Contains(name) && !refresh)
+                return (UniversalLocalDataSet)_UniversalDataSets[name];
             IDbConnection connection = GetUniversalConnection();
             IDbTransaction transaction = GetUniversalTransaction(connection);
 
@@ -377,6 +382,8 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Commons
 
         public static ExportExcelLocalDataSet GetExportExcelDatSet(object sender, String name, bool refresh)
         {
+            if (_ExportExcelDataSets.Contains(name) && !refresh)
+                return (ExportExcelLocalDataSet)_ExportExcelDataSets[name];
             IDbConnection connection = GetUniversalConnection();
             IDbTransaction transaction = GetUniversalTransaction(connection);
 
