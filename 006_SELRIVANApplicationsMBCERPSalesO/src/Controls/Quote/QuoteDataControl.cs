@@ -734,11 +734,14 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Quote
             }
             catch (Exception err)
             {
-                // This runs on the worker thread, so the button and message-box calls here touch
-                // UI controls from outside the UI thread.
-                SELRIVANFormControlSet set = GetMainFormControlSet();
-                this.ControlEnabled(set, this.BarExport, true);
-                this.ErrorMessageBox(err);
+                // This runs on the worker thread, so the button and message-box calls here are
+                // passed to the UI thread.
+                this.Invoke((MethodInvoker)delegate
+                {
+                    SELRIVANFormControlSet set = GetMainFormControlSet();
+                    this.ControlEnabled(set, this.BarExport, true);
+                    this.ErrorMessageBox(err);
+                });
             }
         }
         protected virtual void exportWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -857,9 +860,12 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Quote
             }
             catch (Exception err)
             {
-                SELRIVANFormControlSet set = GetMainFormControlSet();
-                this.ControlEnabled(set, this.BarCopyQuote, true);
-                ErrorMessageBox(err);
+                this.Invoke((MethodInvoker)delegate
+                {
+                    SELRIVANFormControlSet set = GetMainFormControlSet();
+                    this.ControlEnabled(set, this.BarCopyQuote, true);
+                    ErrorMessageBox(err);
+                });
             }
         }
         protected virtual void copyQuoteWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
