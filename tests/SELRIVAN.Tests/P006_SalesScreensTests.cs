@@ -186,6 +186,12 @@ namespace SELRIVAN.Tests
                 GridView copiedLines = View(Find<QuoteDetailListControl>(copyControl));
                 WaitUntil(() => copiedLines.RowCount == 1);
                 Assert.Equal("サーバー一式", copiedLines.GetRowCellValue(0, copiedLines.Columns["QuoteItemName"]));
+
+                // With the stored line deleted, a new line is numbered after the lines that remain.
+                Click(header, "リスト編集(&E)");
+                lines.GetDataRow(0).Delete();
+                lines.AddNewRow();
+                Assert.Equal("1", lines.GetDataRow(lines.FocusedRowHandle)["LineItemNo"]);
             });
         }
 

@@ -634,7 +634,7 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Quote
 						//一覧に行が存在している場合は最終行番号を取得しプラス１した行番号をセット
                         foreach (QuoteDetailLocalDataSet.SLM_QuoteDetailRow dr in dataSetList.SLM_QuoteDetail)
 						{
-                            if (!dr.IsLineItemNoNull())
+                            if (dr.RowState != DataRowState.Deleted && !dr.IsLineItemNoNull())
 							{
                                 string lineItemValue = dr.LineItemNo;
                                 if (lineItemValue.Length > 0 && beforeFullLineNumberValue.Length > 0)
