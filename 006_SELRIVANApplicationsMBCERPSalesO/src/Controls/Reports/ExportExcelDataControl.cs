@@ -93,10 +93,9 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Reports
                 Hashtable htbl = formParams.Codes;
                 if (formParams.FormMode != SELRIVANCommon.FormModeEnum.SelectorForm)
                 {
-                    // The data set is taken from the "DataSet" key but only when a "DataRow" key
-                    // is present; a caller passing only "DataSet" keeps the designer's empty data
-                    // set.
-                    if (htbl.Contains("DataRow") == true)
+                    // The data set is taken from the "DataSet" key when it is present; otherwise
+                    // the designer's empty data set is kept.
+                    if (htbl.Contains("DataSet") == true)
                     {
                         ExportExcelLocalDataSet dataSet = (ExportExcelLocalDataSet)htbl["DataSet"];
 
