@@ -872,6 +872,8 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                 {
                     var dbControl = (MBCDBControlBase) control;
                     dbControl.OnChangeMode += dbControl_OnChangeMode;
+                    dbControl.OnAction -= dbControl_OnAction;
+                    dbControl.OnAction += dbControl_OnAction;
                 }
 
                 foreach (Control c in control.Controls)
