@@ -90,10 +90,10 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
 				System.Windows.Forms.Form formInstance = (System.Windows.Forms.Form) SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.CreateInstance(formName);
 				System.Collections.Hashtable initialCodes = new System.Collections.Hashtable();
 				System.Collections.Hashtable permissionCodes = this.GetPermissionCodes();
-				// The permission check runs only for forms implementing ICommonBusinessRule, yet
-				// the cast targets IMBCFormPermission; a form implementing the first but not the
-				// second throws here, the catch reports it and the button stays unregistered.
-				if (formInstance is SELRIVAN.Commons.ElreVel.Interfaces.ICommonBusinessRule)
+				// The permission check runs only for forms implementing ICommonBusinessRule that also
+				// implement IMBCFormPermission; other forms leave the button enabled.
+				if (formInstance is SELRIVAN.Commons.ElreVel.Interfaces.ICommonBusinessRule &&
+					formInstance is SELRIVAN.Commons.BraveLix.Interfaces.Forms.IMBCFormPermission)
 				{
 					SELRIVAN.Commons.BraveLix.Interfaces.Forms.IMBCFormPermission form = (SELRIVAN.Commons.BraveLix.Interfaces.Forms.IMBCFormPermission) formInstance;
 					if (!form.HasReadPermission(permissionCodes))
