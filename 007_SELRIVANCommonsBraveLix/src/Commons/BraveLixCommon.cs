@@ -141,8 +141,7 @@ namespace SELRIVAN.Commons.BraveLix.Commons
             {
                 MBCDBFormWorkerHelper helper = (MBCDBFormWorkerHelper)e.Argument;
                 // With a null sender or work method nothing runs and e.Result stays null. The
-                // completed handler then fails its cast on that null, and the error reaches
-                // ThrowError.
+                // completed handler then skips the callback.
                 if (helper.Sender != null && helper.WorkMethod != null)
                 {
                     MBCDBFormWorkerResultHelper resultHelper = new MBCDBFormWorkerResultHelper(helper, null);
@@ -191,10 +190,11 @@ namespace SELRIVAN.Commons.BraveLix.Commons
         /// </summary>
         private static void WorkerJob_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            MBCDBFormWorkerResultHelper resultHelper = null;
             try
             {
-                MBCDBFormWorkerResultHelper resultHelper = (MBCDBFormWorkerResultHelper)e.Result;
-                if (resultHelper.Sender != null && resultHelper.CallBackMethod != null)
+                resultHelper = (MBCDBFormWorkerResultHelper)e.Result;
+                if (resultHelper != null && resultHelper.Sender != null && resultHelper.CallBackMethod != null)
                 {
                     BraveLixCommon.OnWorkJobCompleted callbackMethod = (BraveLixCommon.OnWorkJobCompleted)resultHelper.CallBackMethod;
                     callbackMethod.Invoke(sender, resultHelper);
@@ -203,7 +203,7 @@ namespace SELRIVAN.Commons.BraveLix.Commons
             #region "Exceptions"
             catch (Exception ex)
             {
-                ThrowError(sender, ex);
+                ThrowError(resultHelper != null ? resultHelper.Sender : sender, ex);
             }
             #endregion "Exceptions"               
         }
