@@ -95,8 +95,8 @@ namespace SELRIVAN.Publics.Mini.SolsaTia
                 // XmlMappingInitAppFormでスキップ前提で保存している情報を読み込む「
 
                 RegistryKey regCommon = Registry.CurrentUser.OpenSubKey( SELRIVANFormCommon.GetCommonUserAppRegistryPath() );
-                object objSkipInitApp = regCommon.GetValue( "SkipInitApplication" );
-                object objAppDataFolder = regCommon.GetValue( "AppDataFolder" );
+                object objSkipInitApp = regCommon != null ? regCommon.GetValue( "SkipInitApplication" ) : null;
+                object objAppDataFolder = regCommon != null ? regCommon.GetValue( "AppDataFolder" ) : null;
 
                 if ( objSkipInitApp != null )
                 {
