@@ -40,9 +40,6 @@ namespace SELRIVAN.Tests
             bool menuShown = false;
             int mainTicks = 0;
             Registry.CurrentUser.DeleteSubKeyTree(keyPath, false);
-            // Started as an exe, Application.UserAppDataRegistry (read at start) creates this key; under the runner
-            // Mono names that key after another caller, so the key of a first start is made here.
-            Registry.CurrentUser.CreateSubKey(keyPath).Close();
             try
             {
                 using (new TestDatabase())

@@ -278,10 +278,9 @@ namespace SELRIVAN.Publics.Mini.SolsaTia.Forms
         {
             if (this.dataDataFolder.IsNull() == true)
             {
-                // OpenSubKey returns null when the key does not exist; the next line would then
-                // throw, and the page-change handler reports the exception.
+                // OpenSubKey returns null when the key does not exist; then there is no value.
                 RegistryKey key = Registry.CurrentUser.OpenSubKey(SELRIVANFormCommon.GetCommonUserAppRegistryPath());
-                object regValue = key.GetValue("AppDataFolder");
+                object regValue = key != null ? key.GetValue("AppDataFolder") : null;
                 string appDataFolder = null;
 
                 if (this.dataDataFolder != null)
@@ -334,9 +333,10 @@ namespace SELRIVAN.Publics.Mini.SolsaTia.Forms
                 if (this.dataDataFolder.IsNull() == false)
                 {
                     string appDataFolder = Convert.ToString(this.dataDataFolder.EditValue);
-                    // The key is opened writable here. Both values are written only when a folder
-                    // is set; otherwise Finish is cancelled and the wizard stays open.
-                    RegistryKey key = Registry.CurrentUser.OpenSubKey(SELRIVANFormCommon.GetCommonUserAppRegistryPath(), true);
+                    // The key is opened writable here, and made when it does not exist yet. Both values
+                    // are written only when a folder is set; otherwise Finish is cancelled and the wizard
+                    // stays open.
+                    RegistryKey key = Registry.CurrentUser.CreateSubKey(SELRIVANFormCommon.GetCommonUserAppRegistryPath());
                     key.SetValue("AppDataFolder", appDataFolder);
                     // This flag is stored together with the folder, so a completed wizard records
                     // both in one step.
