@@ -10,7 +10,7 @@ namespace SELRIVAN.Commons.ElreVel.Interfaces
     /// Service facade; each call carries the session and wraps its result in a service result
     /// object.
     /// </summary>
-    public interface IElreVelervice
+    public interface IElreVelService
     {
         // 입력, 수정, 삭제 서비스.
         SELRIVANServiceResult UserAddData(SELRIVANSessionInfo session, SELRIVANUpdateParameter param);
