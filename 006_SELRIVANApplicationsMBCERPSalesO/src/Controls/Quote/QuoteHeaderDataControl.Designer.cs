@@ -1983,17 +1983,17 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Quote
                 methodParam["SELRIVANFormControlSet"] = set;
 
                 // バックグランドワーカー生成（とにかく、DBに負荷をかけるので軽くするために）
-                System.ComponentModel.BackgroundWorker copyValumeWorker = new System.ComponentModel.BackgroundWorker();
-                copyValumeWorker.WorkerReportsProgress = true;
-                copyValumeWorker.WorkerSupportsCancellation = true;
-                copyValumeWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(copyVersionWorker_DoWork);
-                copyValumeWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(copyVersionWorker_ProgressChanged);
-                copyValumeWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(copyVersionWorker_RunWorkerCompleted);
+                System.ComponentModel.BackgroundWorker copyVersionWorker = new System.ComponentModel.BackgroundWorker();
+                copyVersionWorker.WorkerReportsProgress = true;
+                copyVersionWorker.WorkerSupportsCancellation = true;
+                copyVersionWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(copyVersionWorker_DoWork);
+                copyVersionWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(copyVersionWorker_ProgressChanged);
+                copyVersionWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(copyVersionWorker_RunWorkerCompleted);
 
                 // Runworker
                 // エラーハンドリングを"copyVersionWorker_RunWorkerCompleted"にさせる為、
                 // エラーメッセージで中断しない
-                copyValumeWorker.RunWorkerAsync(methodParam);
+                copyVersionWorker.RunWorkerAsync(methodParam);
             }
             catch (Exception ex)
             {
