@@ -68,13 +68,13 @@ namespace SELRIVAN.Tests.Support
         {
             for (DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
             {
-                string templates = Path.Combine(dir.FullName, "008_SELRIVANPublicsMiniSolsaTia", "src", "Data");
+                string templates = Path.Combine(dir.FullName, "SELRIVAN.Publics.Mini.SolsaTia", "src", "Data");
                 if (Directory.Exists(templates))
                 {
                     return templates;
                 }
             }
-            throw new DirectoryNotFoundException("008_SELRIVANPublicsMiniSolsaTia/src/Data");
+            throw new DirectoryNotFoundException("SELRIVAN.Publics.Mini.SolsaTia/src/Data");
         }
     }
 
