@@ -1,4 +1,4 @@
-// Stand-in for the spreadsheet application that MBCMSExcel (009) drives by late binding: workbooks, sheets and cells kept in memory, files read and written as SpreadsheetML 2003 XML.
+// Stand-in for the spreadsheet application that MBCMSExcel (SELRIVAN.Commons.ValmeRix) drives by late binding: workbooks, sheets and cells kept in memory, files read and written as SpreadsheetML 2003 XML.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -25,11 +25,11 @@ using Xunit;
 namespace SELRIVAN.Tests
 {
     /// <summary>
-    /// The sales screens of part 006 through their forms as a user drives them: the main menu's buttons, bar buttons
+    /// The sales screens (SELRIVAN.Applications.MBCERP.Sales.ObleNex) through their forms as a user drives them: the main menu's buttons, bar buttons
     /// found by caption, values typed into the editors bound to a field, grid cells, and the modal dialogs (file
     /// choosers, the quick header) answered by a timer. Background jobs are waited for by pumping messages.
     /// </summary>
-    public class P006_SalesScreensTests
+    public class SalesScreensTests
     {
         private readonly List<string> errors = new List<string>();
         private readonly Queue<Action<Form>> dialogs = new Queue<Action<Form>>();

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace SELRIVAN.Tests
 {
-    public class P005_MinoFenTests
+    public class MinoFenTests
     {
         private readonly QuoteLocalRule quoteRule = (QuoteLocalRule)SELRIVANCommon.CreateInstance("QuoteLocalRule");
         private readonly QuoteHeaderLocalRule headerRule = (QuoteHeaderLocalRule)SELRIVANCommon.CreateInstance("QuoteHeaderLocalRule");

@@ -24,7 +24,7 @@ namespace SELRIVAN.Tests
     /// J13 through its screens (needs a display: run under Xvfb): the type list, a type with its system-data dialog, and
     /// the entries of the type.
     /// </summary>
-    public class P004_UniversalScreensTests
+    public class UniversalScreensTests
     {
         [Fact]
         public void TypeWithSystemDataAndItsEntriesAreSavedFromTheScreens()

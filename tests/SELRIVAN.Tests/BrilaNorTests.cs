@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SELRIVAN.Tests
 {
-    public class P002_BrilaNorTests
+    public class BrilaNorTests
     {
         private static void AddColumns(GridView view, params string[] fieldNames)
         {

@@ -11,12 +11,12 @@ using Xunit;
 
 namespace SELRIVAN.Tests
 {
-    public class P007_BraveLixTests
+    public class BraveLixTests
     {
         [Fact]
         public void LookAndFeelComesBackFromTheRegistry()
         {
-            string keyPath = @"Software\SELRIVAN.Tests\P007_" + Guid.NewGuid().ToString("N");
+            string keyPath = @"Software\SELRIVAN.Tests\BraveLix_" + Guid.NewGuid().ToString("N");
             RegistryKey key = Registry.CurrentUser.CreateSubKey(keyPath);
             try
             {

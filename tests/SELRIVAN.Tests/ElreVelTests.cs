@@ -11,46 +11,46 @@ using Xunit;
 
 namespace SELRIVAN.Tests
 {
-    public class P001_ElreVelTests
+    public class ElreVelTests
     {
         [Fact]
         public void CreateInstanceResolvesNamesThroughTheConfigSection()
         {
             Assert.IsAssignableFrom<SELRIVANSettings>(SELRIVANCommon.CreateInstance("SELRIVANSettings"));
-            Assert.Null(SELRIVANCommon.CreateInstance("P001_NoSuchClass", false));
+            Assert.Null(SELRIVANCommon.CreateInstance("NoSuchClass", false));
 
-            SELRIVANException ex = Assert.Throws<SELRIVANException>(() => SELRIVANCommon.CreateInstance("P001_NoSuchClass"));
-            Assert.Equal(string.Format(SELRIVANMessage.ERR_CANNOTCREATEINSTANCE, "P001_NoSuchClass"), ex.Message);
+            SELRIVANException ex = Assert.Throws<SELRIVANException>(() => SELRIVANCommon.CreateInstance("NoSuchClass"));
+            Assert.Equal(string.Format(SELRIVANMessage.ERR_CANNOTCREATEINSTANCE, "NoSuchClass"), ex.Message);
             Assert.StartsWith("インスタンスの作成に失敗しました。", ex.Message);
         }
 
         [Fact]
         public void LogLinesReachTheLogFile()
         {
-            string logFile = Path.Combine(Path.GetTempPath(), "P001_" + Guid.NewGuid().ToString("N"), "debug.log");
+            string logFile = Path.Combine(Path.GetTempPath(), "ElreVel_" + Guid.NewGuid().ToString("N"), "debug.log");
             Directory.CreateDirectory(Path.GetDirectoryName(logFile));
             SELRIVANLogWriter logWriter = SELRIVANCommon.LogWriter;
-            logWriter.AddLogFile("P001", logFile, false);
+            logWriter.AddLogFile("ElreVel", logFile, false);
             SourceLevels level = SELRIVANCommon.LogSourceLevel;
             try
             {
                 SELRIVANCommon.LogChangeSourceLevel(SourceLevels.All);
-                SELRIVANCommon.LogWriteStartProcess(this, "P001Main");
-                SELRIVANCommon.LogWriteErrorMessage(this, new InvalidOperationException("P001 failure"));
-                SELRIVANCommon.LogWriteStopProcess(null, "P001Main");
+                SELRIVANCommon.LogWriteStartProcess(this, "Main");
+                SELRIVANCommon.LogWriteErrorMessage(this, new InvalidOperationException("failure"));
+                SELRIVANCommon.LogWriteStopProcess(null, "Main");
             }
             finally
             {
                 logWriter.Close();
-                logWriter.TraceSource.Listeners.Remove("P001");
+                logWriter.TraceSource.Listeners.Remove("ElreVel");
                 SELRIVANCommon.LogChangeSourceLevel(level);
             }
 
             string[] lines = File.ReadAllLines(logFile);
             Directory.Delete(Path.GetDirectoryName(logFile), true);
-            Assert.Contains(lines, l => l.Contains("P001_ElreVelTests 処理: " + SELRIVANMessage.LOG_STARTPROCESS + ": P001Main"));
-            Assert.Contains(lines, l => l.Contains(" Error: ") && l.Contains(SELRIVANMessage.LOG_ERROR + ": System.InvalidOperationException: P001 failure"));
-            Assert.Contains(lines, l => l.Contains(SELRIVANMessage.LOG_STOPPROCESS + ": P001Main"));
+            Assert.Contains(lines, l => l.Contains("ElreVelTests 処理: " + SELRIVANMessage.LOG_STARTPROCESS + ": Main"));
+            Assert.Contains(lines, l => l.Contains(" Error: ") && l.Contains(SELRIVANMessage.LOG_ERROR + ": System.InvalidOperationException: failure"));
+            Assert.Contains(lines, l => l.Contains(SELRIVANMessage.LOG_STOPPROCESS + ": Main"));
         }
 
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SELRIVAN.Tests
 {
-    public class P003_CaldeNiaTests
+    public class CaldeNiaTests
     {
         [Fact]
         public void UniversalEntryIsNumberedPerTypeUpdatedAndDeleted()
@@ -114,11 +114,11 @@ namespace SELRIVAN.Tests
                 SequenceLocalRule rule = (SequenceLocalRule)SELRIVANCommon.CreateInstance("SequenceLocalRule");
                 const string targetFormat = "{$TARGETREPLACE$}_{$NUMBERREPLACE$:00}";
 
-                Assert.Equal("A0001", rule.GetNewNumber(this, connection, null, "P003", "A{$NUMBERREPLACE$:0000}", "", SequenceLocalRule.SequenceRuleEnum.NONE));
-                Assert.Equal("A0002", rule.GetNewNumber(this, connection, null, "P003", "A{$NUMBERREPLACE$:0000}", "", SequenceLocalRule.SequenceRuleEnum.NONE));
-                Assert.Equal("Q1_01", rule.GetNewNumber(this, connection, null, "P003", targetFormat, "Q1", ""));
-                Assert.Equal("Q1_02", rule.GetNewNumber(this, connection, null, "P003", targetFormat, "Q1", ""));
-                Assert.Equal("Q2_01", rule.GetNewNumber(this, connection, null, "P003", targetFormat, "Q2", ""));
+                Assert.Equal("A0001", rule.GetNewNumber(this, connection, null, "TEST", "A{$NUMBERREPLACE$:0000}", "", SequenceLocalRule.SequenceRuleEnum.NONE));
+                Assert.Equal("A0002", rule.GetNewNumber(this, connection, null, "TEST", "A{$NUMBERREPLACE$:0000}", "", SequenceLocalRule.SequenceRuleEnum.NONE));
+                Assert.Equal("Q1_01", rule.GetNewNumber(this, connection, null, "TEST", targetFormat, "Q1", ""));
+                Assert.Equal("Q1_02", rule.GetNewNumber(this, connection, null, "TEST", targetFormat, "Q1", ""));
+                Assert.Equal("Q2_01", rule.GetNewNumber(this, connection, null, "TEST", targetFormat, "Q2", ""));
                 connection.Close();
             }
         }
@@ -132,12 +132,12 @@ namespace SELRIVAN.Tests
                 SequenceLocalRule rule = (SequenceLocalRule)SELRIVANCommon.CreateInstance("SequenceLocalRule");
                 string format = "Q-{$DATEREPLACE$:yyyyMM}-{$NUMBERREPLACE$:000}";
 
-                Assert.Equal("P003-0001", rule.GetNewNumber(this, connection, null, "P003", "P003-{$NUMBERREPLACE$:0000}", "4,6,8", SequenceLocalRule.SequenceRuleEnum.DirRule));
-                rule.ChangeSequenceFormat(this, connection, null, "P003", format, "4,6,8", rule.GetSequenceRule(format));
+                Assert.Equal("TEST-0001", rule.GetNewNumber(this, connection, null, "TEST", "TEST-{$NUMBERREPLACE$:0000}", "4,6,8", SequenceLocalRule.SequenceRuleEnum.DirRule));
+                rule.ChangeSequenceFormat(this, connection, null, "TEST", format, "4,6,8", rule.GetSequenceRule(format));
 
                 string month = DateTime.Now.ToString("yyyyMM");
                 Assert.Equal(SequenceLocalRule.SequenceRuleEnum.DirRule, rule.GetSequenceRule(format));
-                Assert.Equal("Q-" + month + "-001", rule.GetNewNumber(this, connection, null, "P003", "P003-{$NUMBERREPLACE$:0000}", "4,6,8", SequenceLocalRule.SequenceRuleEnum.DirRule));
+                Assert.Equal("Q-" + month + "-001", rule.GetNewNumber(this, connection, null, "TEST", "TEST-{$NUMBERREPLACE$:0000}", "4,6,8", SequenceLocalRule.SequenceRuleEnum.DirRule));
                 connection.Close();
             }
         }

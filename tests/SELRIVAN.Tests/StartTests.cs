@@ -29,13 +29,13 @@ namespace SELRIVAN.Tests
     /// HKCU\Software\SELRIVAN.Commons.BraveLix\SELRIVAN.Commons.BraveLix; it is emptied before and removed after.
     /// The data goes where the test app.config's MBCDBCommon (TestDBCommon) routes it.
     /// </summary>
-    public class P008_StartTests
+    public class StartTests
     {
         [Fact]
         public void FirstStartStoresTheWizardChoicesAndTheQuickHeaderAtExit()
         {
             string keyPath = SELRIVANFormCommon.GetCommonUserAppRegistryPath();
-            string dataFolder = Path.Combine(Path.GetTempPath(), "P008_" + Guid.NewGuid().ToString("N"));
+            string dataFolder = Path.Combine(Path.GetTempPath(), "Start_" + Guid.NewGuid().ToString("N"));
             List<string> shown = new List<string>();
             bool menuShown = false;
             int mainTicks = 0;
@@ -145,7 +145,7 @@ namespace SELRIVAN.Tests
         [Fact]
         public void LogSwitchShiftsTheLogIntoNumberedCopies()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "P008_log_" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(Path.GetTempPath(), "Start_log_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             try
             {

@@ -6,12 +6,12 @@ using Xunit;
 
 namespace SELRIVAN.Tests
 {
-    public class P009_ValmeRixTests
+    public class ValmeRixTests
     {
         [Fact]
         public void EditsCopiesDeletesAndSavesSheetsThroughLateBinding()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "P009_" + Path.GetRandomFileName());
+            string dir = Path.Combine(Path.GetTempPath(), "ValmeRix_" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             string template = Path.Combine(dir, "template.xlt");
             string saved = Path.Combine(dir, "quote.xls");
