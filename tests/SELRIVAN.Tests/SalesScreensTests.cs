@@ -25,9 +25,9 @@ using Xunit;
 namespace SELRIVAN.Tests
 {
     /// <summary>
-    /// The sales screens (SELRIVAN.Applications.MBCERP.Sales.ObleNex) through their forms as a user drives them: the main menu's buttons, bar buttons
-    /// found by caption, values typed into the editors bound to a field, grid cells, and the modal dialogs (file
-    /// choosers, the quick header) answered by a timer. Background jobs are waited for by pumping messages.
+    /// The sales screens (SELRIVAN.Applications.MBCERP.Sales.ObleNex) through their forms as a user drives them: the
+    /// main menu's buttons, bar buttons found by caption, values typed into the editors bound to a field, grid cells,
+    /// and the modal dialogs (file choosers, the quick header) answered by a timer. Background jobs are waited for by pumping messages.
     /// </summary>
     public class SalesScreensTests
     {

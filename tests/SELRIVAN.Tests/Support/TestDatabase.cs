@@ -8,7 +8,8 @@ using SELRIVAN.Commons.ElreVel.Interfaces;
 namespace SELRIVAN.Tests.Support
 {
     /// <summary>
-    /// A fresh copy of the three template databases (SELRIVAN.Publics.Mini.SolsaTia/src/Data/*.sdf) for one test, and the routing of rules to them.
+    /// A fresh copy of the three template databases (SELRIVAN.Publics.Mini.SolsaTia/src/Data/*.sdf) for one test, and
+    /// the routing of rules to them.
     /// Use: <c>using (var db = new TestDatabase()) { IDbConnection cn = TestDatabase.Open(rule); ... }</c>.
     /// The constructor copies the templates into a new temp folder and makes it the current one; Dispose deletes it.
     /// Open(rule) (or any code calling GetDBConnection on CreateInstance("MBCDBCommon"), which the test app.config maps
