@@ -35,6 +35,7 @@ namespace SELRIVAN.Tests
         private readonly Queue<Action<Form>> dialogs = new Queue<Action<Form>>();
         private MainForm main;
         private SELRIVANMainMenuFormBase menu;
+        private bool answerYes;
 
         [Fact]
         public void TemplateIsUploadedThenANewQuoteIsBuiltAndExportedWithIt()
@@ -195,6 +196,23 @@ namespace SELRIVAN.Tests
             });
         }
 
+        [Fact]
+        public void NewTemplateCancelledOnAnEmptyListLeavesBothFileButtonsDisabled()
+        {
+            RunScreens(delegate
+            {
+                // The only row, a new one, is rejected: view mode with no current template, and no error box.
+                Form templates = OpenFromMenu("ExportExcelListForm");
+                Click(templates, "新規(&N)");
+                Form templateForm = Application.OpenForms.OfType<MBCDBFormBase>().Single(f => f.Name == "ExportExcelDataForm");
+                Type(Find<ExportExcelDataControl>(templateForm), "TemplateFileName", "見積書");
+                answerYes = true;
+                Click(templateForm, "キャンセル(&C)");
+                WaitUntil(() => !answerYes);
+                Assert.False(Enabled(templateForm, "アップロード(&U)") || Enabled(templateForm, "ダウンロード(&W)"));
+            });
+        }
+
         // A stored quote: version 1 for 山田商事 with one line.
         private string SaveQuote()
         {
@@ -233,7 +251,8 @@ namespace SELRIVAN.Tests
 
         /// <summary>
         /// Runs the scenario on a screen thread (ScreenThread) under the main window with a main menu, against fresh copies
-        /// of the databases. Message boxes fail the test.
+        /// of the databases. Message boxes fail the test, but for one question answered Yes when the scenario asks for it
+        /// (answerYes).
         /// </summary>
         private void RunScreens(Action scenario)
         {
@@ -299,7 +318,12 @@ namespace SELRIVAN.Tests
                 if (form.Visible && form.Modal && answered.Add(form))
                 {
                     FieldInfo message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (message != null)
+                    if (message != null && answerYes)
+                    {
+                        answerYes = false;
+                        Descendants(form, true).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                    }
+                    else if (message != null)
                     {
                         errors.Add((string)message.GetValue(form));
                         form.Close();

@@ -286,10 +286,10 @@ namespace SELRIVAN.Applications.MBCERP.Sales.ObleNex.Controls.Reports
                     (ExportExcelLocalDataSet.RPM_ExportExcelRow)
                                   this.GetMainCurrentRow();
 
-                base.ControlListEnabled(set, this.UploadButtons, true);
-                // Download is offered only when the row actually holds template bytes; upload is
-                // always allowed while viewing.
-                if (row.IsTemplateDataNull() == false)
+                // With no current row neither file button is offered; otherwise upload is allowed
+                // while viewing, and download only when the row actually holds template bytes.
+                base.ControlListEnabled(set, this.UploadButtons, row != null);
+                if (row != null && row.IsTemplateDataNull() == false)
                 {
                     base.ControlListEnabled(set, this.DownloadButtons, true);
                 }
