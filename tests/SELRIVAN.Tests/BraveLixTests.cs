@@ -1,12 +1,18 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 
 using DevExpress.LookAndFeel;
 using Microsoft.Win32;
+using SELRIVAN.Commons.BraveLix.Bases.Controls;
+using SELRIVAN.Commons.BraveLix.Bases.Forms;
 using SELRIVAN.Commons.BraveLix.Commons;
 using SELRIVAN.Commons.BraveLix.Tools.Forms;
 using SELRIVAN.Commons.BrilaNor.Windows.Grid;
 using SELRIVAN.Commons.BrilaNor.Windows.Input;
+using SELRIVAN.Commons.ElreVel.Commons;
+using SELRIVAN.Publics.Mini.SolsaTia.Forms;
+using SELRIVAN.Tests.Support;
 using Xunit;
 
 namespace SELRIVAN.Tests
@@ -68,6 +74,30 @@ namespace SELRIVAN.Tests
                 SELRIVANGridPasteParameter param = form.GetParam();
                 Assert.Equal(includeTitleLine, param.IsIncludeTitleLine);
                 Assert.Equal(valueFromDisplay, param.DBValueFromDisplay);
+            }
+        }
+
+        [Fact]
+        public void MainWindowFailsToOpenWhenADataControlRefusesThoughTheMenuOpens()
+        {
+            ScreenThread.Run(delegate
+            {
+                using (new TestDatabase())
+                using (SELRIVANMainFormBase form = new SELRIVANMainFormBase())
+                {
+                    form.IsMdiContainer = true;
+                    form.Controls.Add(new RefusingControl());
+                    Assert.False(form.OpenForm(new SELRIVANFormControlParams(SELRIVANCommon.FormModeEnum.Edit, new Hashtable())));
+                    Assert.Contains(form.MdiChildren, child => child is MainMenuForm);
+                }
+            });
+        }
+
+        private class RefusingControl : MBCDBControlBase
+        {
+            public override bool OpenControl(SELRIVANFormControlParams formParams)
+            {
+                return false;
             }
         }
     }

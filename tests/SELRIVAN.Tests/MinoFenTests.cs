@@ -195,7 +195,10 @@ namespace SELRIVAN.Tests
                 master.Close();
 
                 string fileName = Path.Combine(TestDatabase.Folder, "quote.xls");
+                TestDBCommon.Opened.Clear();
                 rule.Export(stored, fileName, data, headerData, detailData, false);
+                Assert.NotEmpty(TestDBCommon.Opened);
+                Assert.DoesNotContain(TestDBCommon.Opened, opened => opened.State != ConnectionState.Closed);
 
                 MBCMSExcel excel = new MBCMSExcel();
                 object book = excel.OpenWorkbook(excel.CreateExcelObject(), fileName, true);

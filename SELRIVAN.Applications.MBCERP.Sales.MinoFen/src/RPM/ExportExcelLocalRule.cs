@@ -698,27 +698,33 @@ namespace SELRIVAN.Applications.MBCERP.Sales.MinoFen.RPM {
             }
             System.Data.IDbConnection conn = ExportExcelLocalRule.GetUniversalConnection();
             System.Data.IDbTransaction tran = ExportExcelLocalRule.GetUniversalTransaction(conn);
-            SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal.UniversalLocalRule universalBiz = ((SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal.UniversalLocalRule)(SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.CreateInstance("UniversalLocalRule")));
-            SELRIVAN.Commons.ElreVel.Interfaces.ISessionCommon sessionCommon = this.GetSessionCommon();
-            string cd = sessionCommon.GetCD(null);
-            string cd2 = sessionCommon.GetCD2(null);
-            SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal.UniversalLocalDataSet.CMN_UniversalDataTable universal = universalBiz.GetUniversalDataByName(this, conn, tran, cd, cd2, "Quote_ItemType");
-            if ((universal != null)) {
-                System.Collections.Hashtable itemTypeList = SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.ConvertHashtableFromTable(universal, universal.NameColumn, universal.DisplayValueColumn);
-                foreach (SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM.QuoteDetailLocalDataSet.SLM_QuoteDetailRow row in detailTable) {
-                    if ((row.IsItemTypeNull() == false)) {
-                        object itemTypeDisplayValue;
-                        if (itemTypeList.Contains(row.ItemType)) {
-                            itemTypeDisplayValue = itemTypeList[row.ItemType];
-                        }
-                        else {
-                            itemTypeDisplayValue = null;
-                        }
-                        if ((itemTypeDisplayValue != null)) {
-                            row[itemTypeDisplayDataColumn] = itemTypeDisplayValue;
+            try {
+                SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal.UniversalLocalRule universalBiz = ((SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal.UniversalLocalRule)(SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.CreateInstance("UniversalLocalRule")));
+                SELRIVAN.Commons.ElreVel.Interfaces.ISessionCommon sessionCommon = this.GetSessionCommon();
+                string cd = sessionCommon.GetCD(null);
+                string cd2 = sessionCommon.GetCD2(null);
+                SELRIVAN.Applications.MBCERP.Commons.CaldeNia.CMN.Universal.UniversalLocalDataSet.CMN_UniversalDataTable universal = universalBiz.GetUniversalDataByName(this, conn, tran, cd, cd2, "Quote_ItemType");
+                if ((universal != null)) {
+                    System.Collections.Hashtable itemTypeList = SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.ConvertHashtableFromTable(universal, universal.NameColumn, universal.DisplayValueColumn);
+                    foreach (SELRIVAN.Applications.MBCERP.Sales.MinoFen.SLM.QuoteDetailLocalDataSet.SLM_QuoteDetailRow row in detailTable) {
+                        if ((row.IsItemTypeNull() == false)) {
+                            object itemTypeDisplayValue;
+                            if (itemTypeList.Contains(row.ItemType)) {
+                                itemTypeDisplayValue = itemTypeList[row.ItemType];
+                            }
+                            else {
+                                itemTypeDisplayValue = null;
+                            }
+                            if ((itemTypeDisplayValue != null)) {
+                                row[itemTypeDisplayDataColumn] = itemTypeDisplayValue;
+                            }
                         }
                     }
                 }
+                tran.Commit();
+            }
+            finally {
+                conn.Close();
             }
             SELRIVAN.Commons.ElreVel.Commons.SELRIVANCommon.LogWriteStopProcess(this, methodName);
         }

@@ -207,13 +207,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             if (fileCommon == null)
             {
                 System.IO.File.Delete(fileName);
+                result = true;
             }
             else
             {
                 result = fileCommon.DeleteFile(fileName);
             }
-
-            result = true;
             
             return result;
         }
@@ -234,13 +233,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             if (fileCommon == null)
             {
                 Directory.Delete(path, withSubDirectory);
+                result = true;
             }
             else
             {
                 result = fileCommon.DeleteDirectory(path, withSubDirectory);
             }
-
-            result = true;
 
             return result;
         }
@@ -312,13 +310,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
                 // File.Copy takes an overwrite flag, the opposite of failIfExists, hence the
                 // negation. The service gets failIfExists as it is.
                 System.IO.File.Copy(sourcePath, destPath, !failIfExists);
+                result = true;
             }
             else
             {
                 result = fileCommon.CopyFile(sourcePath, destPath, failIfExists);
             }
-
-            result = true;
 
             return result;
         }
@@ -340,13 +337,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             {
                 // File.Move throws when newFileName already exists.
                 System.IO.File.Move(fileName, newFileName);
+                result = true;
             }
             else
             {
                 result = fileCommon.MoveFile(fileName, newFileName);
             }
-
-            result = true;
             
             return result;
         }
@@ -367,13 +363,12 @@ namespace SELRIVAN.Commons.ElreVel.Commons
             if (fileCommon == null)
             {
                 System.IO.Directory.Move(directoryName, newDirectoryName);
+                result = true;
             }
             else
             {
                 result = fileCommon.MoveDirectory(directoryName, newDirectoryName);
             }
-
-            result = true;
 
             return result;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 
@@ -85,9 +86,13 @@ namespace SELRIVAN.Tests.Support
     /// </summary>
     public class TestDBCommon : MBCDBCommon
     {
+        /// <summary>Every connection handed out, so a test can check that its callers closed them.</summary>
+        public static readonly List<IDbConnection> Opened = new List<IDbConnection>();
+
         public override IDbConnection GetDBConnection(object sender, IMBCLocalBusinessRule rule)
         {
             IDbConnection connection = rule.GetConnection();
+            Opened.Add(connection);
             connection.ConnectionString = "Data Source=" + TestDatabase.GetFileName(rule) + ";Max Database Size=4091";
             if (connection.State != ConnectionState.Open)
             {

@@ -246,9 +246,6 @@ namespace SELRIVAN.Commons.BraveLix.Bases.Forms
                             if (childForm.OpenForm(this.FormParams))
                             {
                                 childForm.Show();
-                                // This overwrites any failure from the control loop, so a
-                                // successful menu open makes the whole method succeed.
-                                isSuccess = true;
                             }
                             else
                             {
